@@ -1,0 +1,162 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace Galnovo
+{
+    public partial class SearchPrd : Form
+    {
+        private string MrgInvSuplTown;
+
+        private void MargFmcg2Invoce(string FileName)
+        {
+            DataTable dt = new DataTable();
+            if (FileName != "")
+            {
+                string mrgtext = File.ReadAllText(FileName);
+                mrgtext = mrgtext.Replace("SUPPLIER,BILL NO.,DATE,COMPANY NAME,ITEM CODE,BARCODE,PRODUCT NAME,PACKING,BATCHNO,EXPIRY,RATE,PTR,MRP,QTY,FREE,DISC1,DISC2,DISCOUNT,SCHEME1,SCHEME2,SCHEME VALUE,AMOUNT,SGST,SGST AMOUNT,CGST,CGST AMOUNT,SURCHARGE,HSN CODE,GST NO.,CUSTOMER CODE,CALCULATION,CENTRAL/LOCAL,BILL VALUE,PACKING,FREIGHT,OTHER,TYPE,ORDER NO,ORDER DATE,TRANSPORT,DELIVERY,PRIVATE MARK,LRNO,LR DATE,CASES,CASH,CR/DR NOTE,CR/DR VALUE,TAX AMOUNT,TCS,TCSAMOUNT", "SUPPLIER,invno,invdt,mfg,ICODE,BARCODE,prdname,prdpack,BATCHNO,expdt,RATE,PTR,MRP,QTY,FREE,DISC1,DISC2,DISCOUNT,SCHEME1,SCHEME2,SCHEMEVALUE,AMOUNT,SGST,SGSTAMOUNT,CGST,CGSTAMOUNT,SURCHARGE,HSNCODE,GSTNO,CUSTOMERCODE,CALCULATION,CENTRALLOCAL,invamt,PACKING,FREIGHT,OTHER,TYPE,ORDERNO,ORDERDATE,TRANSPORT,DELIVERY,PRIVATEMARK,LRNO,LRDATE,CASES,CASH,CRDR NOTE,CRDRVALUE,TAXAMOUNT,TCS,TCSAMOUNT");
+                File.WriteAllText(FileName, mrgtext);
+                dt = GlobalClass.CSVFileToDt(FileName);
+
+                MrgInvSuplTown = "";
+                FileStream fs1 = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
+                StreamWriter a1 = new StreamWriter(fs1);
+                a1.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
+
+                String rowd = dt.Rows[0]["PACKING"].ToString();
+
+                for (int a = 0; a < dt.Rows.Count; a++)
+                {
+                    string invno = dt.Rows[a]["invno"].ToString();
+                    string invoice_date = dt.Rows[a]["invdt"].ToString();
+                    invoice_date = invoice_date.Substring(8, 2) + "/" + invoice_date.Substring(5, 2) + "/" + invoice_date.Substring(0, 4);
+                    string expirydate = dt.Rows[a]["expdt"].ToString();
+                    if (expirydate.Length == 10 && expirydate.Substring(0, 2) != "00")
+                        expirydate = expirydate.Substring(5, 2) + "/" + expirydate.Substring(2, 2);
+                    else
+                        expirydate = "";
+                    string requestMarg = invno + "," + invoice_date + "," + rowd + ",,,"
+                        + GlobalClass.GlobalDrgbzrid + ","
+                        + dt.Rows[a]["prdname"].ToString() + ","
+                        + dt.Rows[a]["prdpack"].ToString() + ","
+                        + dt.Rows[a]["mfg"].ToString() + ","
+                        + dt.Rows[a]["batchno"].ToString() + ","
+                        + expirydate + ","
+                        + dt.Rows[a]["mrp"].ToString() + ","
+                        + dt.Rows[a]["rate"].ToString() + ","
+                        + dt.Rows[a]["rate"].ToString() + ","
+                        + dt.Rows[a]["qty"].ToString() + ","
+                        + dt.Rows[a]["free"].ToString() + ","
+                        + dt.Rows[a]["DISC1"].ToString() + ","
+                        + dt.Rows[a]["DISCOUNT"].ToString() + ",0,0,0," + rowd + ",6,"
+                        + dt.Rows[a]["HSNCODE"].ToString() + "";
+                    a1.WriteLine(requestMarg);
+                }
+                a1.Close();
+            }
+        }
+
+        private void Marg3Invoice(string FileName)
+        {
+            DataTable dt = new DataTable();
+            if (FileName != "")
+            {
+                string mrgtext = File.ReadAllText(FileName);
+                mrgtext = mrgtext.Replace("c1,c2,mfgname,c4,c5,prdname,prdpack,c8,batch,expdt,c11,PRate,MRP,c14,c15,QTY,FREE,Discper,c19,c20,c21,TAXABLE,cgstPer,c24,c25,c26,sgstPer,c28,c29,c30,Hsncode,c32,c33", "c1,c2,suplname,c4,c5,prdname,prdpack,mfgname,batch,expdt,c11,PRate,MRP,c14,c15,QTY,FREE,Discper,c19,c20,c21,TAXABLE,cgstPer,c24,c25,c26,sgstPer,c28,c29,c30,Hsncode,c32,c33");
+                File.WriteAllText(FileName, mrgtext);
+                dt = GlobalClass.CSVFileToDt(FileName);
+
+                MrgInvSuplTown = "";
+                FileStream fs1 = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
+                StreamWriter a1 = new StreamWriter(fs1);
+                a1.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
+
+                String rowd = dt.Rows[0]["prdpack"].ToString();
+
+                for (int a = 0; a < dt.Rows.Count; a++)
+                {
+                    string invno = "";
+                    string invoice_date = GlobalClass.Currentdate();
+                    string expirydate = dt.Rows[a]["expdt"].ToString();
+                    if (expirydate.Length == 8 && expirydate.Substring(0, 2) != "00")
+                        expirydate = expirydate.Substring(2, 2) + "/" + expirydate.Substring(6, 2);
+                    else
+                        expirydate = "";
+
+                    Decimal ra = Convert.ToDecimal(dt.Rows[a]["prate"].ToString()) * Convert.ToDecimal(dt.Rows[a]["qty"].ToString()) * Convert.ToDecimal(dt.Rows[a]["Discper"].ToString()) / 100;
+                    string requestMarg = invno + "," + invoice_date + "," + rowd + ",,,"
+                        + GlobalClass.GlobalDrgbzrid + ","
+                        + dt.Rows[a]["prdname"].ToString() + ","
+                        + dt.Rows[a]["prdpack"].ToString() + ","
+                        + dt.Rows[a]["mfgname"].ToString() + ","
+                        + dt.Rows[a]["batch"].ToString() + ","
+                        + expirydate + ","
+                        + dt.Rows[a]["mrp"].ToString() + ","
+                        + dt.Rows[a]["prate"].ToString() + ","
+                        + dt.Rows[a]["prate"].ToString() + ","
+                        + dt.Rows[a]["qty"].ToString() + ","
+                        + dt.Rows[a]["free"].ToString() + ","
+                        + dt.Rows[a]["Discper"].ToString() + ","
+                        + ra + ",0,0,0," + rowd + ",6,"
+                        + dt.Rows[a]["HSNCODE"].ToString() + "";
+                    a1.WriteLine(requestMarg);
+                }
+                a1.Close();
+            }
+        }
+
+
+        private void PatanjaliInvoice(string FileName)
+        {
+            DataTable dt = new DataTable();
+            if (FileName != "")
+            {
+                string mrgtext = File.ReadAllText(FileName);
+                mrgtext = mrgtext.Replace("mcat,companyid,display_code,vertical,division,brand,Supplier Name,Supplier Code,Supplier State,Supplier GST,Supplier Channel,Inv date,Inv No,GRN No,grndate,warehouse,WAREHOUSE ADDRESS,Item code,Item name,HSN Code,mrp,Purchase rate,Batch,MFG DATE,EXPDATE,Received Qty,Selling,QTY in Pcs,Qty in CLD,Taxable amount,GST Perc,sgstrate,sgst,cgstrate,cgst,igstrate,igst,GST Cess Amt,GST Cess Perc,Item Net Amount,remarks,Order ID,status,Supplier Payable,Discount %,Supplier Shipping Name,Branch,Conversion unit,Conversion Factor,Disc. Amount,liquidition Discount Amt,liquidition Discount %,Claim 1%,Claim Amount,Actual Purchase Rate", "mcat,companyid,display_code,vertical,division,brand,SupplierName,Supplier Code,Supplier State,Supplier GST,Supplier Channel,invdt,invno,GRN No,grndate,warehouse,WAREHOUSE ADDRESS,Item code,prdname,HSNCODE,mrp,rate,batchno,MFG DATE,expdt,Received Qty,Selling,QTY in Pcs,Qty in CLD,Taxable amount,GST Perc,sgstrate,sgst,cgstrate,cgst,igstrate,igst,GST Cess Amt,GST Cess Perc,Item Net Amount,remarks,Order ID,status,Invamt,DiscPer,Supplier Shipping Name,Branch,Conversion unit,Conversion Factor,DiscAmt,liquidition Discount Amt,liquidition Discount %,Claim 1%,Claim Amount,Actual Purchase Rate");
+                File.WriteAllText(FileName, mrgtext);
+                dt = GlobalClass.CSVFileToDt(FileName);
+
+                MrgInvSuplTown = "";
+                FileStream fs1 = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
+                StreamWriter a1 = new StreamWriter(fs1);
+                a1.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
+
+                String rowd = dt.Rows[0]["Invamt"].ToString();
+
+                for (int a = 0; a < dt.Rows.Count; a++)
+                {
+                    string invno = dt.Rows[a]["invno"].ToString();
+                    string invoice_date = dt.Rows[a]["invdt"].ToString();
+                    invoice_date = invoice_date.Substring(8, 2) + "/" + invoice_date.Substring(5, 2) + "/" + invoice_date.Substring(0, 4);
+                    string expirydate = dt.Rows[a]["expdt"].ToString();
+
+                    if (expirydate.Length == 10 && expirydate.Substring(0, 2) != "00")
+                        expirydate = expirydate.Substring(5, 2) + "/" + expirydate.Substring(2, 2);
+                    else
+                        expirydate = "";
+                    string requestMarg = invno + "," + invoice_date + "," + rowd + ","
+                        + dt.Rows[a]["SupplierName"].ToString() + ",'',"
+                        + GlobalClass.GlobalDrgbzrid + ","
+                        + dt.Rows[a]["prdname"].ToString() + ",'',"
+                        + dt.Rows[a]["mfg"].ToString() + ","
+                        + dt.Rows[a]["batchno"].ToString() + ","
+                        + expirydate + ","
+                        + dt.Rows[a]["mrp"].ToString() + ","
+                        + dt.Rows[a]["rate"].ToString() + ","
+                        + dt.Rows[a]["rate"].ToString() + ","
+                        + dt.Rows[a]["qty"].ToString() + ","
+                        + dt.Rows[a]["free"].ToString() + ","
+                        + dt.Rows[a]["DiscPer"].ToString() + ","
+                        + dt.Rows[a]["DiscAmt"].ToString() + ",0,0,0,"+ rowd +",6,"
+                        + dt.Rows[a]["HSNCODE"].ToString() + "";
+                    a1.WriteLine(requestMarg);
+                }
+                a1.Close();
+            }
+        }
+
+        private delegate void MyDelegate();
+    }
+}

@@ -254,7 +254,9 @@ namespace Galnovo
             {
                 Args += " \"" + DestUnzipPath + "\"";
             }
-            psi.Arguments = Args;
+            // Mono splits Arguments by shell rules, where a backslash escapes the next character;
+            // forward slashes name the same paths on Windows too.
+            psi.Arguments = Args.Replace('\\', '/');
             //Optional options
             psi.WindowStyle = ProcessWindowStyle.Hidden;
             Process p = Process.Start(psi);
@@ -309,6 +311,10 @@ namespace Galnovo
             FileInfo fi1 = new FileInfo(ServerRtnFile);
             Decompress(fi1);
             DataTable dataTable = new DataTable();
+            foreach (string fld in flds)
+            {
+                dataTable.Columns.Add(fld);
+            }
             dataTable = ReadFile(ServerRtnFile.Substring(0, ServerRtnFile.Length - 4), "~", dataTable);
             return dataTable;
         }
@@ -1628,7 +1634,7 @@ namespace Galnovo
             {
                 if ((File.GetAttributes(fi.FullName) & FileAttributes.Hidden) != FileAttributes.Hidden & fi.Name != ".zip")
                 {
-                    using (FileStream outFile = File.Create(fi.FullName.Replace(".db", "").Replace(".txt", "") + ".zip"))
+                    using (FileStream outFile = File.Create(fi.FullName + ".zip"))
                     {
                         using (System.IO.Compression.GZipStream compress = new System.IO.Compression.GZipStream(outFile, System.IO.Compression.CompressionMode.Compress))
                         {

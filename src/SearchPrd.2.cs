@@ -343,6 +343,17 @@ namespace Galnovo
             else if (this.tabControl2.SelectedTab.Name == "tabAwacs")
             {
                 this.DispGstinfo();
+                // Hosted once; later visits show the same bill screen.
+                if (this.panelWebBroweser.Controls.Count == 0)
+                {
+                    this.panelWebBroweser.Controls.Add(new Galnovo.DwnInv.AwacsBill
+                    {
+                        TopLevel = false,
+                        Visible = true,
+                        FormBorderStyle = FormBorderStyle.None,
+                        Dock = DockStyle.Fill
+                    });
+                }
             }
             else if (this.tabControl2.SelectedTab.Name == "tabStatus")
             {

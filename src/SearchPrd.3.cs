@@ -9,35 +9,11 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.Threading;
 using System.Data.SqlClient;
-using Tamir.SharpSsh;
 
 namespace Galnovo
 {
     public partial class SearchPrd : Form
     {
-        private DevComponents.DotNetBar.TabControl tabControl3;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgvFav;
-        private DevComponents.DotNetBar.TabItem tabFav;
-        private DevComponents.DotNetBar.TabItem tabAll;
-        private DevComponents.DotNetBar.ButtonX btnPdaDwn;
-        private DevComponents.DotNetBar.ButtonX btnIdwn;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgvInv;
-        private System.Windows.Forms.TreeView tv1;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgvLocal;
-        private DevComponents.DotNetBar.TabItem tabLocal;
-        private DevComponents.DotNetBar.PanelEx panelProg;
-        public DevComponents.DotNetBar.Controls.ProgressBarX progressBarX1;
-        private System.Windows.Forms.Timer timerSearchFlg;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgvAll;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgvSentInv;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtZipFilePath;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtSuptMsg;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgvPda;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn clmIchk;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtItemSrch;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn clmPdachk;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgvSmsHist;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgvStkStm;
         private DataTable dtInv;
         private DataTable dtSentInv;
         private DataView dvSmsHist;
@@ -270,6 +246,7 @@ namespace Galnovo
         private void btnMsg_Click(object sender, EventArgs e)
         {
             SendSupportMsgToEmail();
+            SendSuptMsg();
 
             txtSuptMsg.Text = "";
             txtZipFilePath.Text = "";

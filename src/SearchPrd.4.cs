@@ -59,7 +59,7 @@ namespace Galnovo
             lmeta = "";
             if (lcStr.Length == 0)
                 return ("");
-            if (lcStr.Length > 1)
+            if (lcStr.Length > 2)
             {
                 nextl = lcStr.Substring(1, 1);
                 lastl = lcStr.Substring(2, 1);
@@ -72,7 +72,7 @@ namespace Galnovo
                 // in AGKPW and N is at index 2 in ENNNR.
                 if (lcPos == lcChk && Convert.ToInt32(lcPos) > 0)
                 {
-                    lcStr = lcStr.Substring(2, lcStr.Length - 1);
+                    lcStr = lcStr.Substring(2, lcStr.Length - 2);
                 }
                 if (lcStr.Substring(1, 1) == "X")
                 {
@@ -88,19 +88,18 @@ namespace Galnovo
                     lcStr = lcStr.Substring(0, (lcStr.Length - 1));
                 }
             }
-            // The position is kept as a string and converted on every pass. It is incremented
-            // before the first read, so the first letter read is at index 1.
+            // The position is kept as a string and converted on every pass. It counts from 1 and
+            // is incremented before the first read, so the first letter read is at index 0.
             lcPos = "0";
             do
             {
                 int chkmain1 = Convert.ToInt32(lcPos) + 1;
                 lcPos = Convert.ToString(chkmain1);
-                ctflag = false; ctfsci = false; lcCurltr = lcStr.Substring(Convert.ToInt32(lcPos), 1);
+                ctflag = false; ctfsci = false; lcCurltr = lcStr.Substring(Convert.ToInt32(lcPos) - 1, 1);
                 flagAR = false; lcLastltr1 = " ";
-                MessageBox.Show("lcCurltr : " + lcCurltr);
                 if (Convert.ToInt32(lcPos) > 1) // not for 1st element
                 {
-                    lcLastltr1 = lcStr.Substring(Convert.ToInt32(lcPos) - 1, 1);
+                    lcLastltr1 = lcStr.Substring(Convert.ToInt32(lcPos) - 2, 1);
                     if (lcVowels.IndexOf(lcLastltr1) > 0)
                     {
                         flagAR = true;
@@ -116,7 +115,7 @@ namespace Galnovo
                 Enddgh = false; Endsc = false; lcNxtltr1 = " ";
                 if (Convert.ToInt32(lcPos) < lcStr.Length)
                 {
-                    lcNxtltr1 = lcStr.Substring(Convert.ToInt32(lcPos) + 1, 1);
+                    lcNxtltr1 = lcStr.Substring(Convert.ToInt32(lcPos), 1);
                     if (lcVowels.IndexOf(lcNxtltr1) > 0)
                     {
                         Enddgh = true;
@@ -295,7 +294,7 @@ namespace Galnovo
                             break;
                         }
                 }
-            } while (Convert.ToInt32(lcPos) <= lcStr.Length);
+            } while (Convert.ToInt32(lcPos) < lcStr.Length);
  
             return lmeta;
         }

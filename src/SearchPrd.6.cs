@@ -647,13 +647,13 @@ namespace Galnovo
                 }
 
 
-                // change extension of .txt file to .csv
+                // change extension of .txt file to .csv, then read the file by its new name
                 File.Move(FileName, Path.ChangeExtension(FileName, ".csv"));
                 
 
 
 
-                dt = GlobalClass.CSVFileToDt(FileName);
+                dt = GlobalClass.CSVFileToDt(Path.ChangeExtension(FileName, ".csv"));
 
                 MrgInvSuplTown = "";
                 FileStream fs = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);

@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
+using Finisar.SQLite;
 
 namespace Galnovo
 {
@@ -158,5 +159,97 @@ namespace Galnovo
         }
 
         private delegate void MyDelegate();
+
+        private void txtInvUpld_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                txtInvUpld.Text = dlg.FileName;
+            }
+        }
+
+        /// <summary>
+        /// Runs the converter of the chosen format on the file in txtInvUpld; comboItem3 is the
+        /// prompt. The prompt is chosen again afterwards, so the same format can be run once more.
+        /// </summary>
+        private void cmbInvFormat_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            object item = cmbInvFormat.SelectedItem;
+            string FileName = txtInvUpld.Text.Trim();
+            if (item == null || item == comboItem3 || FileName == "")
+            {
+                return;
+            }
+            try
+            {
+                if (item == comboItem4)
+                    Kyal2Invoce(GlobalClass.CSVFileToDt(FileName));
+                else if (item == comboItem5)
+                    CsvFileSapua2Invoce(FileName);
+                else if (item == comboItem9)
+                    Marg2Invoce(FileName);
+                else if (item == CmbPrativa)
+                    CsvFilePrativaSoftInvoce(FileName);
+                else if (item == CmbSwil)
+                    CsvFileSwil2SoftInvoce(FileName);
+                else if (item == CmbAgrawal)
+                    CsvFileAgrawalSoftInvoice(FileName);
+                else if (item == CmbCsv2)
+                    CsvFormat2Invoice(FileName);
+                else if (item == CmbDataTec)
+                    DataTechInvoice(FileName);
+                else if (item == CmbMargFmcg)
+                    MargFmcg2Invoce(FileName);
+                else if (item == CmbPatanjali)
+                    PatanjaliInvoice(FileName);
+                else if (item == CmbSwil3Inv)
+                    Marg3Invoice(FileName);
+                GlobalClass.GlobalChkMsg = "Invoice written to C:\\Galnovo\\Download\\invoice.csv";
+            }
+            catch (Exception ex)
+            {
+                // A file of another format fails on the first column its converter looks up.
+                GlobalClass.GlobalChkMsg = "Invoice not converted: " + ex.Message;
+            }
+            StatusMsg();
+            cmbInvFormat.SelectedItem = comboItem3;
+        }
+
+        /// <summary>
+        /// Saves the logins back where DispGstinfo reads them. The 'awacsusr' row is inserted when
+        /// the update finds none for this company.
+        /// </summary>
+        private void btnAwacsUserSave_Click(object sender, EventArgs e)
+        {
+            if (SqLitecon.State.ToString() == "Closed")
+            {
+                SqLitecon.Open();
+            }
+            SQLiteCommand command = new SQLiteCommand("update company set gstno=?,gstloginid=?,evloginid=?,evpasswd=? where drgbzrid=?", SqLitecon);
+            foreach (string value in new string[] { txtGstin.Text.Trim(), txtGstLoginId.Text.Trim(), txtEInvId.Text.Trim(), txtEinvPwd.Text, GlobalClass.GlobalDrgbzrid })
+            {
+                SQLiteParameter item = command.CreateParameter();
+                item.Value = value;
+                command.Parameters.Add(item);
+            }
+            command.ExecuteNonQuery();
+            // The same three values, in the same order, serve the update and the insert.
+            command.CommandText = "update prjset set sname=?,paths=? where brnid=? and type='awacsusr'";
+            command.Parameters.Clear();
+            foreach (string value in new string[] { txtAwacsUid.Text.Trim(), txtAwacsPwd.Text, GlobalClass.GlobalCompid })
+            {
+                SQLiteParameter item = command.CreateParameter();
+                item.Value = value;
+                command.Parameters.Add(item);
+            }
+            if (command.ExecuteNonQuery() == 0)
+            {
+                command.CommandText = "insert into prjset(sname,paths,brnid,type) values(?,?,?,'awacsusr')";
+                command.ExecuteNonQuery();
+            }
+            GlobalClass.GlobalChkMsg = "GST and AWACS logins saved";
+            StatusMsg();
+        }
     }
 }

@@ -1,5 +1,10 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
+using Finisar.SQLite;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
@@ -374,6 +379,203 @@ namespace Galnovo
         /// </summary>
         private Point dragposition;
         #endregion
+
+        public SearchPrd()
+        {
+            InitializeComponent();
+        }
+
+        #region ' Form Data '
+        private SQLiteConnection SqLitecon = GlobalClassSqliteCon.SqliteConStr();
+        private DataTable dtNames = new DataTable();
+        private DataTable dtChtRoom = new DataTable();
+        private DataView dvDbzIds;
+        private DataTable dtPdaInv = new DataTable();
+        private DataTable dtlog;
+        private DataView dvstm;
+        private DataView dvDwnInv;
+        private DataView DvCustSupp;
+        /// <summary>
+        /// False lists only the newest invoices; the invoice menu's show-all item sets it.
+        /// </summary>
+        private bool ShowAllInv = false;
+        private string dbzidCustMsg = "";
+        private string GlbBefCellVal = "", GlbAftCellVal = "";
+        private int Rowindx, Clmindx;
+        private string MrginvNo = "", MrgInvdt = "", MrgInvamt = "";
+        #endregion
+
+        /// <summary>
+        /// Start-up: the PrjSet rows of this branch, then the company named by StartupCompId.
+        /// With no such company the window opens with the default globals.
+        /// </summary>
+        private void SearchPrd_Load(object sender, EventArgs e)
+        {
+            if (SqLitecon.State == ConnectionState.Closed)
+            {
+                SqLitecon.Open();
+            }
+            SQLiteCommand cmd = new SQLiteCommand("select slid,brnid,sname,paths,active,type from PrjSet where brnid=?", SqLitecon);
+            SQLiteParameter prm = cmd.CreateParameter();
+            prm.Value = GlobalClass.GlobalBrID;
+            cmd.Parameters.Add(prm);
+            GlobalClass.PrjSetDt.Rows.Clear();
+            new SQLiteDataAdapter(cmd).Fill(GlobalClass.PrjSetDt);
+            GlobalClass.PrjSettingCall();
+            GlobalClass.CurrentAcYear();
+
+            DataRow[] drSet = GlobalClass.PrjSetDt.Select("sname ='StartupCompId'");
+            if (drSet.Length > 0)
+            {
+                cmd = new SQLiteCommand("select * from company where compid=?", SqLitecon);
+                prm = cmd.CreateParameter();
+                prm.Value = drSet[0]["paths"].ToString();
+                cmd.Parameters.Add(prm);
+                DataTable dt = new DataTable();
+                new SQLiteDataAdapter(cmd).Fill(dt);
+                if (dt.Rows.Count > 0)
+                {
+                    DataRow dr = dt.Rows[0];
+                    GlobalClass.GlobalCompid = dr["compid"].ToString();
+                    GlobalClass.GlobalCompname = dr["compname"].ToString();
+                    GlobalClass.GlobalComptown = dr["comptown"].ToString();
+                    GlobalClass.GlobalAdd1 = dr["compadd1"].ToString();
+                    GlobalClass.GlobalAdd2 = dr["compadd2"].ToString();
+                    GlobalClass.GlobalMobile = dr["mobile"].ToString();
+                    GlobalClass.GlobalDrgbzrid = dr["drgbzrid"].ToString();
+                    GlobalClass.gstno = dr["gstno"].ToString();
+                    GlobalClass.gstloginid = dr["gstloginid"].ToString();
+                    GlobalClass.evloginid = dr["evloginid"].ToString();
+                    GlobalClass.evpasswd = dr["evpasswd"].ToString();
+                    GlobalClass.authtoken = dr["authtoken"].ToString();
+                    GlobalClass.authdate = dr["authdate"].ToString();
+                    lblCompName.Text = GlobalClass.GlobalCompname;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs before each tab loads: connects to the server if the start-up could not.
+        /// </summary>
+        private void DefaultLoad()
+        {
+            GlobalClassOledbCon.CallSqlConnection();
+        }
+
+        private void StatusMsg()
+        {
+            txtCheckStatus.Text = GlobalClass.GlobalChkMsg;
+        }
+
+        /// <summary>
+        /// Only Mobile, PrgUpd, DwnFile and the tick column are edited; btnOnlineGridSave_Click
+        /// saves the edits.
+        /// </summary>
+        private void SetPartyColumn()
+        {
+            foreach (DataGridViewColumn clm in dgvIds.Columns)
+            {
+                clm.ReadOnly = !(clm.Name == "ChkOnline" || clm.DataPropertyName == "Mobile" || clm.DataPropertyName.ToLower() == "prgupd" || clm.DataPropertyName.ToLower() == "dwnfile");
+            }
+            if (dgvIds.Columns.Contains("DifTime"))
+            {
+                dgvIds.Columns["DifTime"].Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Replaces Length characters from Start (0-based, like the Substring calls beside it)
+        /// with Replace; "AXE", 1, 1, "S" gives "ASE".
+        /// </summary>
+        private string STUFF(string Str, int Start, int Length, string Replace)
+        {
+            return Str.Substring(0, Start) + Replace + Str.Substring(Start + Length);
+        }
+
+        private void ActivetePdaOrd()
+        {
+            SQLiteCommand cmd = new SQLiteCommand("update PrjSet set active=1 where sname='PdaOrd'", SqLitecon);
+            cmd.ExecuteNonQuery();
+            GlobalClassOledbCon.PdaOrd = true;
+        }
+
+        /// <summary>
+        /// Products of every supplier whose name starts with the search text or sounds like it
+        /// (same Metaphone key); favourite suppliers to dgvFav, suppliers of my town to dgvLocal,
+        /// all to dgvAll. Status 0 (no stock) shows pink.
+        /// </summary>
+        private void PrdSearch()
+        {
+            string srch = (string)this.Invoke(new Func<string>(() => txtItemSrch.Text.Trim()));
+            if (srch == "")
+            {
+                return;
+            }
+            string qry = "select mprodinf.pname as Name,mprodinf.ppack as Pack,mmfginf.mfgname as Company,convert(varchar(10),company.udt,103) as Date,company.compname as Supplier,company.mobile as Mobile,company.comptown as Town,company.compid,case when mprodinf.stock > 0 then 1 else 0 end as Status,case when syncprty.prtydbzr is null then 0 else 1 end as favid from mprodinf inner join mmfginf on mmfginf.compid = mprodinf.compid and mmfginf.mfrid = mprodinf.mfrid inner join company on company.compid = mprodinf.compid left join syncprty on syncprty.dbzrid = @dbzid and syncprty.prtydbzr = company.drgbzrid where left(mprodinf.pname,1) = left(@txt,1) order by mprodinf.pname";
+            DataTable dt = new DataTable();
+            if (GlobalClass.SrchByFile)
+            {
+                // The portal takes the query as text, so the values go in quoted.
+                dt = GlobalClass.QryToDataTable(qry.Replace("@dbzid", "'" + SqlEsc(GlobalClass.GlobalDrgbzrid) + "'").Replace("@txt", "'" + SqlEsc(srch) + "'"), "PrdSrchLoc.txt", "PrdSrchSrv.csv", "PrdSrch");
+            }
+            else
+            {
+                SqlDataAdapter adapter = new SqlDataAdapter(qry, GlobalClassOledbCon.Sqlcon);
+                adapter.SelectCommand.Parameters.AddWithValue("@dbzid", GlobalClass.GlobalDrgbzrid);
+                adapter.SelectCommand.Parameters.AddWithValue("@txt", srch);
+                adapter.Fill(dt);
+            }
+            string key = Metaphone(srch);
+            foreach (DataRow dr in dt.Select())
+            {
+                string name = dr["Name"].ToString();
+                if (!name.StartsWith(srch, StringComparison.OrdinalIgnoreCase) && (key == "" || Metaphone(name.Split(' ')[0]) != key))
+                {
+                    dr.Delete();
+                }
+            }
+            dt.AcceptChanges();
+            DataTable dtFav = new DataView(dt, "favid = '1'", "", DataViewRowState.CurrentRows).ToTable();
+            DataTable dtLocal = new DataView(dt, "Town = '" + SqlEsc(GlobalClass.GlobalComptown) + "'", "", DataViewRowState.CurrentRows).ToTable();
+            GlobalClass.DmyToMdyFldInDt("Date", dt);
+            this.Invoke(new MyDelegate(delegate
+            {
+                dgvFav.DataSource = dtFav;
+                dgvLocal.DataSource = dtLocal;
+                dgvAll.DataSource = dt;
+                GrdStyleAllPrd();
+            }));
+        }
+
+        /// <summary>
+        /// Each key restarts the timer, so the search runs once typing pauses.
+        /// </summary>
+        private void txtItemSrch_TextChanged(object sender, EventArgs e)
+        {
+            timerSearchFlg.Enabled = false;
+            timerSearchFlg.Enabled = true;
+        }
+
+        private void btnPdaDwn_Click(object sender, EventArgs e)
+        {
+            btnPdaDwn.Enabled = false;
+            Thread thread = new Thread(PdaInvoiceDwn);
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        private void showAllInvoiceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowAllInv = true;
+            dgvInv.DataSource = null;
+            DispInvoice();
+        }
+
+        private void refreshInvoiceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            dgvInv.DataSource = null;
+            DispInvoice();
+        }
 
         /// <summary>
         /// Designer-style disposal. Disposing is true only when the call comes through Dispose(),

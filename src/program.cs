@@ -75,7 +75,7 @@ namespace Galnovo
                     
                     // This first-start branch opens the form without the visual-style setup and
                     // the single-copy check used below.
-                    Application.Run(new MainForm());
+                    Application.Run(new SearchPrd());
                 }
                 else
                 {
@@ -96,7 +96,7 @@ namespace Galnovo
                     // two copies the count is 2, no window opens and Main returns. The name is the
                     // exe name without extension, so a renamed copy is not counted.
                     if (Process.GetProcessesByName(currentProcess.ProcessName, currentProcess.MachineName).Length == 1)
-                        Application.Run(new MainForm());
+                        Application.Run(new SearchPrd());
                 }
                 else
                 {
@@ -173,6 +173,11 @@ namespace Galnovo
             cmd.ExecuteNonQuery();
 
             cmd.CommandText = "create table InvFoot(TRTYPE varchar(1) default '',tgamt numeric(12,2) default 0,tdis numeric(10,2) default 0,spdis numeric(10,2) default 0,examt numeric(10,2) default 0,edamt numeric(10,2) default 0,vatm numeric(10,2) default 0,vatp numeric(10,2) default 0,vatf numeric(10,2) default 0,cstamt numeric(10,2) default 0,oct numeric(10,2) default 0,dbnote varchar(12) default '',dbamt numeric(10,2) default 0,crnote varchar(12) default '',cramt1 numeric(10,2) default 0,crnote2 varchar(12) default '',cramt2 numeric(10,2) default 0,crnote3 varchar(12) default '',cramt3 numeric(10,2) default 0,ADJAMT numeric(10,2) default 0,BILDIS numeric(5,2) default 0,BDISAMT numeric(10,2) default 0,RNDOFF numeric(5,2) default 0,NETAMT numeric(12,2) default 0,compid int default 0,drgbzrid varchar(12) default '',sysno integer default 0)";
+            Field1 = cmd.CreateParameter();
+            cmd.Parameters.Add(Field1);
+            cmd.ExecuteNonQuery();
+
+            cmd.CommandText = "create table allcomp(CompId int default 0,CompName nvarchar(50) default '',CompTown nvarchar(50) default '',Mobile varchar(50) default '',drgbzrid nvarchar(15) default '',amcyr int default 0,noofusr int default 0,PrgUpd varchar(10) default '',DwnFile varchar(10) default '')";
             Field1 = cmd.CreateParameter();
             cmd.Parameters.Add(Field1);
             cmd.ExecuteNonQuery();

@@ -235,8 +235,8 @@ namespace Galnovo.DwnInv
             {
                 dgvInvHead.Columns["sysno"].Visible = false;
                 dgvInvHead.Columns["ExpStus"].Visible = false;
-                dgvInvHead.Columns["NOCASE"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                dgvInvHead.Columns["TGAMT"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                // Columns are named as SQLite names them (nocase as declared), in that exact case.
+                dgvInvHead.Columns["nocase"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvInvHead.Columns["TgAmt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvInvHead.Columns["ExAmt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvInvHead.Columns["VatAmt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -345,6 +345,8 @@ namespace Galnovo.DwnInv
                                     "select INVNO from invhead where  INVNO ='" + invno.Replace("'", "''") + "' and invdt = '" + invdt.Replace("'", "''") +
                                     "'", SqLitecon);
                             save4.Fill(dt);
+                            // T and F rows of a header already imported are skipped with it.
+                            insTr = false;
                             // A header with the same invoice number and date is treated as already
                             // imported and is not inserted again.
                             if (dt.Rows.Count == 0)
@@ -429,7 +431,7 @@ namespace Galnovo.DwnInv
                     dgvInvTran.DataSource = dt;
                     dgvInvTran.Columns["compid"].Visible = false;
                     dgvInvTran.Columns["sysno"].Visible = false;
-                    dgvInvTran.Columns["trtype"].Visible = false;
+                    dgvInvTran.Columns["TRTYPE"].Visible = false;
                     dgvInvTran.Columns["VATON"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvInvTran.Columns["VONQTY"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvInvTran.Columns["VATRT"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -441,7 +443,7 @@ namespace Galnovo.DwnInv
                     dgvInvTran.Columns["PDIS"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvInvTran.Columns["DISAMNT"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvInvTran.Columns["TTYP"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    dgvInvTran.Columns["EXDUTY"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvInvTran.Columns["EXDuTY"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     lblMsg.Text = "Total Row(s) : " + dgvInvTran.Rows.Count;
                 }
             }
@@ -457,12 +459,12 @@ namespace Galnovo.DwnInv
                 dgvInvTran.Visible = false;
                 dgvInvHead.Visible = true;
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'Q')
+            else if (e.Modifiers == Keys.Control && e.KeyCode == Keys.Q)
             {
-                var fm = new QueryExecute();
+                var fm = new Data.QueryExecute();
                 fm.Show();
             }
-            else if (e.Modifiers == Keys.Alt && Convert.ToChar(e.KeyValue) == 'Q')
+            else if (e.Modifiers == Keys.Alt && e.KeyCode == Keys.Q)
             {
                 // panelInvHead covers the browser area. Hiding it shows the portal page behind it,
                 // and showing it again covers the page.

@@ -492,6 +492,16 @@ namespace Galnovo.MTDUpload {
         }
     }
 
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [DebuggerStepThroughAttribute()]
+    [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
+    [DataContractAttribute(Namespace="http://aiocdawacs.com/")]
+    public partial class UserInformationResponseBody {
+        
+        [DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string UserInformationResult;
+    }
+
     [DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class MTDFileUploadsSoapClient : System.ServiceModel.ClientBase<Galnovo.MTDUpload.MTDFileUploadsSoap>, Galnovo.MTDUpload.MTDFileUploadsSoap {

@@ -1,0 +1,92 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using Finisar.SQLite;
+using Xunit;
+
+namespace Galnovo.Tests
+{
+    // The start (program.cs) and the main window's start-up (SearchPrd_Load).
+    public class StartTests
+    {
+        static DataTable Query(string sql)
+        {
+            var con = TestApp.Db();
+            var dt = new DataTable();
+            new SQLiteDataAdapter(sql, con).Fill(dt);
+            con.Close();
+            return dt;
+        }
+
+        [Fact]
+        public void FirstStartMakesFoldersDatabaseAndSettingsAndOpensWindow()
+        {
+            TestApp.Start();
+            Assert.True(TestApp.WindowOpened);
+            foreach (var dir in new[] { "Download", "pdf", "CsvFiles\\log", "awacs", "DelInv" })
+                Assert.True(Directory.Exists(GlobalClass.ActualPathForApp(dir)), dir);
+            var tables = Query("select name from sqlite_master").Rows.Cast<DataRow>().Select(r => r[0].ToString().ToLower()).ToList();
+            foreach (var t in new[] { "company", "prjset", "invhead", "invtran", "invfoot", "smsinfo", "smsdata", "allcomp", "trigdelinvhead" })
+                Assert.Contains(t, tables);
+            var set = TestApp.StartSettings.Rows.Cast<DataRow>().ToDictionary(r => r[0].ToString(), r => r[1].ToString());
+            Assert.Equal("0", set["StartupCompId"]);
+            Assert.Equal("http://portal.example/dbz", set["LinkName"]);
+            Assert.Equal("c:\\Galnovo\\Aiocd\\", set["AiocdPath"]);
+            Assert.Equal(7, new[] { "FileUploadTime", "StartupCompId", "LinkName", "AiocdPath", "ImsPath", "MyIpAddr", "FileUpload" }.Count(set.ContainsKey));
+        }
+
+        [Fact]
+        public void StartUpLoadsCompanyOfStartupCompIdAndSettings()
+        {
+            TestApp.Exec("delete from company");
+            TestApp.Exec("insert into company(compid,compname,comptown,compadd1,mobile,drgbzrid,gstno) values(?,?,?,?,?,?,?)", 7, "Shree Medicals", "Nagpur", "Main Road", "9876543210", "DBZ000007", "27ABCDE");
+            TestApp.Exec("update PrjSet set paths='7' where sname='StartupCompId'");
+            TestApp.Exec("update PrjSet set paths='http://portal.example/dbz',active=1 where sname='LinkName'");
+            var w = TestApp.Window();
+            Assert.Equal("Shree Medicals", w.lblCompName.Text);
+            Assert.Equal("7", GlobalClass.GlobalCompid);
+            Assert.Equal("DBZ000007", GlobalClass.GlobalDrgbzrid);
+            Assert.Equal("27ABCDE", GlobalClass.gstno);
+            Assert.Equal("http://portal.example/dbz", GlobalClassOledbCon.GalnovoPath);
+            // PrjSettingCall adds the settings the database lacks.
+            Assert.Single(Query("select slid from PrjSet where sname='PdaOrd'").Rows.Cast<DataRow>());
+            w.Close();
+        }
+
+        [Fact]
+        public void WindowOpensWithoutStartupCompany()
+        {
+            TestApp.Exec("update PrjSet set paths='999' where sname='StartupCompId'");
+            GlobalClass.GlobalCompname = "";
+            var w = TestApp.Window();
+            Assert.True(w.Visible);
+            Assert.Equal("", GlobalClass.GlobalCompname);
+            w.Close();
+        }
+
+        [Fact]
+        public void PdaDoubleClickTurnsPdaOrderingOn()
+        {
+            var w = TestApp.Window();
+            GlobalClassOledbCon.PdaOrd = false;
+            TestApp.Call(w, "lblPda_MouseDoubleClick", null, null);
+            Assert.True(GlobalClassOledbCon.PdaOrd);
+            Assert.Equal("1", Query("select active from PrjSet where sname='PdaOrd'").Rows[0][0].ToString());
+            w.Close();
+        }
+
+        [Fact]
+        public void StuffReplacesAtZeroBasedIndexAndMetaphoneKeysWords()
+        {
+            var w = new SearchPrd();
+            Assert.Equal("ASE", TestApp.Call(w, "STUFF", "AXE", 1, 1, "S"));
+            Assert.Equal("", TestApp.Call(w, "Metaphone", ""));
+            string key = (string)TestApp.Call(w, "Metaphone", "PARACETAMOL");
+            Assert.NotEqual("", key);
+            Assert.Equal(key, TestApp.Call(w, "Metaphone", "paracetamol"));
+            Assert.Equal(TestApp.Call(w, "Metaphone", "PHENOL"), TestApp.Call(w, "Metaphone", "FENOL"));
+            Assert.NotEqual(key, TestApp.Call(w, "Metaphone", "IBUPROFEN"));
+            w.Dispose();
+        }
+    }
+}

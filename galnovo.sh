@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Runs Galnovo under Mono the way a user runs it:  ./galnovo.sh start  |  ./galnovo.sh test
+# Runs Galnovo under Mono the way a user runs it:  ./galnovo.sh start  |  ./galnovo.sh test [xunit options]
 # Stand-in for what Windows gives the program and Mono does not (see README): a folder for
 # drive C: with the program at C:\Galnovo (every casing the code writes), the registry key
 # HKCU\Control Panel\International, unzip.exe on the PATH, and the SQL Server and web
@@ -7,6 +7,8 @@
 set -u
 here=$(cd "$(dirname "$0")" && pwd)
 run=${GALNOVO_HOME:-$HOME/.galnovo}
+# The tests make their own drive, store and ports, so they leave a user's data alone.
+[ "${1:-}" = test ] && run=${GALNOVO_HOME:-$HOME/.galnovo-test} && : ${GALNOVO_SQLPORT:=14331} ${GALNOVO_WEBPORT:=18081}
 drive=$run/drive
 app="$drive/c:/Galnovo"
 sqlport=${GALNOVO_SQLPORT:-14330}
@@ -26,9 +28,9 @@ mkdir -p "$drive/c:/uploaded/dolphin" "$app/CsvFiles/log"
 for d in uploaded 'uploaded\dolphin'; do [ -e "$drive/c:\\$d" ] || ln -s "c:/${d/\\//}" "$drive/c:\\$d"; done
 [ -e "$app/c:" ] || { ln -s .. "$app/c:"; ln -s .. "$app/C:"; }
 cp -r "$out/." "$app/"
-# Mono names other processes after their executable: a link named Galnovo lets the program's
-# single-copy check see a copy that is already running.
-ln -sf "$(readlink -f "$(command -v mono)")" "$run/bin/Galnovo"
+# Mono names a running process after the file it executes: a copy of mono named Galnovo lets
+# the program's single-copy check see a copy that is already running.
+cmp -s "$(readlink -f "$(command -v mono)")" "$run/bin/Galnovo" || cp -f "$(readlink -f "$(command -v mono)")" "$run/bin/Galnovo"
 
 pids=""
 trap 'kill $pids 2>/dev/null' EXIT
@@ -54,7 +56,7 @@ test)
   # The tests run from C:\Galnovo too, so the program's paths resolve as they do for a user.
   cp -r "$here/tests/Galnovo.Tests/bin/Debug/net48/." "$app/"
   cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$app/"
-  xrun mono "$app/xunit.console.exe" "$app/Galnovo.Tests.dll" -noshadow -noappdomain -parallel none | tee "$run/test.log"
+  xrun mono "$app/xunit.console.exe" "$app/Galnovo.Tests.dll" -noshadow -noappdomain -parallel none "${@:2}" | tee "$run/test.log"
   line=$(grep -E "Total: [0-9]+" "$run/test.log" | tail -1)
   total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); failed=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
   errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/'); skipped=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')

@@ -5,7 +5,63 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar.Controls
 {
-    public class DataGridViewX : DataGridView { }
+    // Mono's check cells know only bool values: a tick keeps the column's TrueValue/FalseValue
+    // ("1"/"0" in the forms) and a cell holding TrueValue is drawn ticked.
+    public class DataGridViewX : DataGridView
+    {
+        DataGridViewCheckBoxColumn CheckColumn(int column)
+        {
+            return column >= 0 ? Columns[column] as DataGridViewCheckBoxColumn : null;
+        }
+
+        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        {
+            if (CheckColumn(CurrentCell.ColumnIndex) != null) CommitEdit(DataGridViewDataErrorContexts.Commit);
+            base.OnCurrentCellDirtyStateChanged(e);
+        }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            var c = CheckColumn(e.ColumnIndex);
+            if (c != null && c.TrueValue != null && e.RowIndex >= 0 && this[e.ColumnIndex, e.RowIndex].Value is bool)
+                this[e.ColumnIndex, e.RowIndex].Value = (bool)this[e.ColumnIndex, e.RowIndex].Value ? c.TrueValue : c.FalseValue;
+            base.OnCellValueChanged(e);
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            var c = CheckColumn(e.ColumnIndex);
+            if (c != null && c.TrueValue != null && e.RowIndex >= 0 && c.TrueValue.Equals(e.Value))
+            {
+                e.PaintBackground(e.CellBounds, false);
+                ControlPaint.DrawCheckBox(e.Graphics, e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2, 13, 13, ButtonState.Checked | ButtonState.Flat);
+                e.Handled = true;
+            }
+            base.OnCellPainting(e);
+        }
+
+        // Windows Forms finds a column by name whatever its case (Columns["CompName"] for a
+        // column "compname"); Mono's collection compares exactly, so the grid keeps one that doesn't.
+        public new ColumnCollection Columns { get { return (ColumnCollection)base.Columns; } }
+
+        protected override DataGridViewColumnCollection CreateColumnsInstance() { return new ColumnCollection(this); }
+
+        public class ColumnCollection : DataGridViewColumnCollection
+        {
+            public ColumnCollection(DataGridView grid) : base(grid) { }
+
+            public new DataGridViewColumn this[string columnName]
+            {
+                get
+                {
+                    foreach (DataGridViewColumn c in List) if (string.Equals(c.Name, columnName, StringComparison.OrdinalIgnoreCase)) return c;
+                    return null;
+                }
+            }
+
+            public new bool Contains(string columnName) { return this[columnName] != null; }
+        }
+    }
 
     public class ProgressBarX : ProgressBar { }
 

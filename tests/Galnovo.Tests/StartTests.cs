@@ -65,6 +65,24 @@ namespace Galnovo.Tests
         }
 
         [Fact]
+        public void SelectingTabsRunsTheirLoaders()
+        {
+            TestApp.Exec("delete from company");
+            TestApp.Exec("insert into company(compid,compname,drgbzrid,gstno) values(7,'Shree Medicals','DBZ000007','27XYZ')");
+            TestApp.Exec("update PrjSet set paths='7' where sname='StartupCompId'");
+            var w = TestApp.Window();
+            var tabs = TestApp.Get<DevComponents.DotNetBar.TabControl>(w, "tabControl2");
+            tabs.SelectedTab = TestApp.Get<DevComponents.DotNetBar.TabItem>(w, "tabAwacs");
+            Assert.Equal("27XYZ", TestApp.Get<System.Windows.Forms.TextBox>(w, "txtGstin").Text);
+            var ord = TestApp.Get<DevComponents.DotNetBar.TabItem>(w, "tabItemOrd");
+            tabs.SelectedTab = ord;
+            Assert.Contains(ord.AttachedControl.Controls.Cast<System.Windows.Forms.Control>(), c => c is Galnovo.Order.SuplOrdTab);
+            tabs.SelectedTab = TestApp.Get<DevComponents.DotNetBar.TabItem>(w, "tabStatus");
+            Assert.True(TestApp.Until(() => TestApp.Get<System.Windows.Forms.DataGridView>(w, "dgvLogStatus").DataSource != null));
+            w.Close();
+        }
+
+        [Fact]
         public void PdaDoubleClickTurnsPdaOrderingOn()
         {
             var w = TestApp.Window();

@@ -421,7 +421,9 @@ namespace Galnovo
                 Compdrg.Size = 14;
 
                 Document doc = new Document();
-                PdfWriter wri = PdfWriter.GetInstance(doc, new FileStream(@PdfFileName, FileMode.Create));
+                // iTextSharp.LGPLv2.Core leaves the stream open when the document closes.
+                FileStream fsPdf = new FileStream(@PdfFileName, FileMode.Create);
+                PdfWriter wri = PdfWriter.GetInstance(doc, fsPdf);
 
                 doc.Open();
 
@@ -476,6 +478,7 @@ namespace Galnovo
                 }
                 doc.Add(table1);
                 doc.Close();
+                fsPdf.Close();
                 AddPageNumberInPdf(ActualPathForCsvFile("Order.pdf"));
 
 
@@ -708,7 +711,9 @@ namespace Galnovo
                 {
                 }
             }
-            return @"c:\galnovo\CsvFiles\" + "\\" + FileName;
+            // Forward slashes and one separator: Mono takes a doubled backslash literally and
+            // finds no file (File.Exists) under a relative backslash path; Windows reads both alike.
+            return @"c:/galnovo/CsvFiles/" + FileName;
         }
         public static string ActualPathForPdfFolder(string FileName)
         {

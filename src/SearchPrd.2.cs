@@ -123,6 +123,14 @@ namespace Galnovo
             this.tv1.Nodes.Clear();
             this.tvOnline.Nodes.Clear();
             this.dvDbzIds = new DataView(this.dtNames);
+            this.FillTownTrees();
+        }
+
+        /// <summary>
+        /// Town nodes of dtChtRoom with their companies from dtNames, in tv1 and tvOnline.
+        /// </summary>
+        private void FillTownTrees()
+        {
             int num = 0;
             if (this.dtChtRoom.Rows.Count > 0)
             {
@@ -213,6 +221,7 @@ namespace Galnovo
             else
             {
                 adapter = new SQLiteDataAdapter("select CompTown from allcomp  group by CompTown order by CompTown", SqLitecon);
+                this.dtChtRoom = new DataTable();
                 adapter.Fill(this.dtChtRoom);
                 // The local cache has no IP or invoice count, so IP comes back empty and DifTime
                 // and TotalInv come back as '0'.
@@ -223,6 +232,7 @@ namespace Galnovo
                 this.tv1.Nodes.Clear();
                 this.tvOnline.Nodes.Clear();
                 this.dvDbzIds = new DataView(this.dtNames);
+                this.FillTownTrees();
             }
         }
         private void InstAllComp()

@@ -525,6 +525,11 @@ namespace Galnovo
                 adapter.SelectCommand.Parameters.AddWithValue("@txt", srch);
                 adapter.Fill(dt);
             }
+            if (dt.Columns.Count == 0)
+            {
+                // QryToDataTable gives a table without columns when the portal can't be reached.
+                return;
+            }
             string key = Metaphone(srch);
             foreach (DataRow dr in dt.Select())
             {

@@ -81,7 +81,33 @@ class Tsql
         // T-SQL lets FROM / INTO be left out: "delete minvmst where ..", "insert tbl values .."
         if (t.Count > 1 && t[0].Is("delete") && !t[1].Is("from")) t.Insert(1, new Tok(K.Id, "from"));
         if (t.Count > 1 && t[0].Is("insert") && !t[1].Is("into")) t.Insert(1, new Tok(K.Id, "into"));
+        AliasBareColumns();
         return Range(0, t.Count);
+    }
+
+    // SQL Server names an unaliased column of the select list as the query spells it ("Mobile" for
+    // company.Mobile); SQLite gives the declared name ("mobile"). Such columns get that spelling as alias.
+    void AliasBareColumns()
+    {
+        if (t.Count == 0 || !t[0].Is("select")) return;
+        int i = 1;
+        if (At(i) != null && (t[i].Is("distinct") || t[i].Is("all"))) i++;
+        if (At(i) != null && t[i].Is("top")) i = At(i + 1)?.Kind == K.LP ? Match(i + 1) + 1 : i + 2;
+        var items = new List<int[]>(); int st = i, d = 0;
+        for (; i < t.Count; i++)
+        {
+            if (t[i].Kind == K.LP) d++; else if (t[i].Kind == K.RP) d--;
+            else if (d == 0 && (t[i].Kind == K.Comma || t[i].Is("from") || t[i].Is("into"))) { items.Add(new[] { st, i }); st = i + 1; if (t[i].Kind != K.Comma) break; }
+        }
+        if (i == t.Count) items.Add(new[] { st, t.Count });
+        for (int k = items.Count - 1; k >= 0; k--)
+        {
+            int a = items[k][0], b = items[k][1];
+            bool col = b - a == 1 || (b - a == 3 && t[a + 1].Text == ".");
+            var name = t[b - 1];
+            if (col && (name.Kind == K.Id || name.Kind == K.QId) && !name.Is("null") && !name.Is("current_timestamp"))
+                t.InsertRange(b, new[] { new Tok(K.Id, "AS"), new Tok(K.QId, name.Text) });
+        }
     }
 
     int Match(int lp) { int d = 0; for (int i = lp; i < t.Count; i++) { if (t[i].Kind == K.LP) d++; else if (t[i].Kind == K.RP && --d == 0) return i; } throw new Exception("Incorrect syntax: missing ')'."); }

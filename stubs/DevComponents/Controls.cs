@@ -14,17 +14,25 @@ namespace DevComponents.DotNetBar.Controls
             return column >= 0 ? Columns[column] as DataGridViewCheckBoxColumn : null;
         }
 
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        object flipped;
+
+        // A user's click flips the value the cell holds; Mono's own bool that follows is replaced.
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
         {
-            if (CheckColumn(CurrentCell.ColumnIndex) != null) CommitEdit(DataGridViewDataErrorContexts.Commit);
-            base.OnCurrentCellDirtyStateChanged(e);
+            var c = CheckColumn(e.ColumnIndex);
+            if (c != null && c.TrueValue != null && e.RowIndex >= 0 && !this[e.ColumnIndex, e.RowIndex].ReadOnly)
+            {
+                flipped = c.TrueValue.Equals(this[e.ColumnIndex, e.RowIndex].Value) ? c.FalseValue : c.TrueValue;
+                this[e.ColumnIndex, e.RowIndex].Value = flipped;
+            }
+            base.OnCellContentClick(e);
         }
 
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             var c = CheckColumn(e.ColumnIndex);
             if (c != null && c.TrueValue != null && e.RowIndex >= 0 && this[e.ColumnIndex, e.RowIndex].Value is bool)
-                this[e.ColumnIndex, e.RowIndex].Value = (bool)this[e.ColumnIndex, e.RowIndex].Value ? c.TrueValue : c.FalseValue;
+                this[e.ColumnIndex, e.RowIndex].Value = flipped ?? ((bool)this[e.ColumnIndex, e.RowIndex].Value ? c.TrueValue : c.FalseValue);
             base.OnCellValueChanged(e);
         }
 

@@ -235,8 +235,8 @@ namespace Galnovo.DwnInv
             {
                 dgvInvHead.Columns["sysno"].Visible = false;
                 dgvInvHead.Columns["ExpStus"].Visible = false;
-                // Columns are named as SQLite names them (nocase as declared), in that exact case.
-                dgvInvHead.Columns["nocase"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                dgvInvHead.Columns["NOCASE"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                dgvInvHead.Columns["TGAMT"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvInvHead.Columns["TgAmt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvInvHead.Columns["ExAmt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvInvHead.Columns["VatAmt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -431,7 +431,7 @@ namespace Galnovo.DwnInv
                     dgvInvTran.DataSource = dt;
                     dgvInvTran.Columns["compid"].Visible = false;
                     dgvInvTran.Columns["sysno"].Visible = false;
-                    dgvInvTran.Columns["TRTYPE"].Visible = false;
+                    dgvInvTran.Columns["trtype"].Visible = false;
                     dgvInvTran.Columns["VATON"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvInvTran.Columns["VONQTY"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvInvTran.Columns["VATRT"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -443,7 +443,7 @@ namespace Galnovo.DwnInv
                     dgvInvTran.Columns["PDIS"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvInvTran.Columns["DISAMNT"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvInvTran.Columns["TTYP"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    dgvInvTran.Columns["EXDuTY"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvInvTran.Columns["EXDUTY"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     lblMsg.Text = "Total Row(s) : " + dgvInvTran.Rows.Count;
                 }
             }

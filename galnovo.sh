@@ -55,7 +55,7 @@ start)
 test)
   # The tests run from C:\Galnovo too, so the program's paths resolve as they do for a user.
   cp -r "$here/tests/Galnovo.Tests/bin/Debug/net48/." "$app/"
-  cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$app/"
+  cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* "$app/"
   xrun mono "$app/xunit.console.exe" "$app/Galnovo.Tests.dll" -noshadow -noappdomain -parallel none "${@:2}" | tee "$run/test.log"
   line=$(grep -E "Total: [0-9]+" "$run/test.log" | tail -1)
   total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); failed=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')

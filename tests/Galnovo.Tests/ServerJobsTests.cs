@@ -57,22 +57,17 @@ namespace Galnovo.Tests
             return cmd;
         }
 
-        static void Sql(string sql, params object[] v) { Cmd(sql, v).ExecuteNonQuery(); }
+        static void Sql(string sql, params object[] v) { TestApp.Srv(sql, v); }
 
         static void Put(string table, string cols, params object[][] rows)
         {
             foreach (var r in rows) Sql("insert into " + table + "(" + cols + ") values(" + string.Join(",", r.Select((x, i) => "@p" + i)) + ")", r);
         }
 
-        static DataTable Q(string sql, params object[] v)
-        {
-            var dt = new DataTable();
-            new SqlDataAdapter(Cmd(sql, v)).Fill(dt);
-            return dt;
-        }
+        static DataTable Q(string sql, params object[] v) { return TestApp.Srv(sql, v); }
 
         T F<T>(string name) { return TestApp.Get<T>(w, name); }
-        void Tab(string name) { F<DevComponents.DotNetBar.TabControl>("tabControl2").SelectedTab = F<TabItem>(name); }
+        void Tab(string name) { TestApp.Tab(w, name); }
         void Click(string handler) { TestApp.Call(w, handler, null, EventArgs.Empty); }
         static DataGridViewRow Row(DataGridView g, string col, string val) { return g.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells[col].Value.ToString() == val); }
 

@@ -71,13 +71,12 @@ namespace Galnovo.Tests
             TestApp.Exec("insert into company(compid,compname,drgbzrid,gstno) values(7,'Shree Medicals','DBZ000007','27XYZ')");
             TestApp.Exec("update PrjSet set paths='7' where sname='StartupCompId'");
             var w = TestApp.Window();
-            var tabs = TestApp.Get<DevComponents.DotNetBar.TabControl>(w, "tabControl2");
-            tabs.SelectedTab = TestApp.Get<DevComponents.DotNetBar.TabItem>(w, "tabAwacs");
+            TestApp.Tab(w, "tabAwacs");
             Assert.Equal("27XYZ", TestApp.Get<System.Windows.Forms.TextBox>(w, "txtGstin").Text);
             var ord = TestApp.Get<DevComponents.DotNetBar.TabItem>(w, "tabItemOrd");
-            tabs.SelectedTab = ord;
+            TestApp.Tab(w, "tabItemOrd");
             Assert.Contains(ord.AttachedControl.Controls.Cast<System.Windows.Forms.Control>(), c => c is Galnovo.Order.SuplOrdTab);
-            tabs.SelectedTab = TestApp.Get<DevComponents.DotNetBar.TabItem>(w, "tabStatus");
+            TestApp.Tab(w, "tabStatus");
             Assert.True(TestApp.Until(() => TestApp.Get<System.Windows.Forms.DataGridView>(w, "dgvLogStatus").DataSource != null));
             w.Close();
         }

@@ -77,6 +77,25 @@ namespace Galnovo.Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
+        /// <summary>Runs sql on the central stand-in (values as @p0, @p1, ...) and gives what it selects.</summary>
+        public static System.Data.DataTable Srv(string sql, params object[] values)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(GlobalClass.DecryptString(GlobalClassOledbCon.activeConString)))
+            {
+                var ad = new System.Data.SqlClient.SqlDataAdapter(sql, con);
+                for (int i = 0; i < values.Length; i++) ad.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
+                var dt = new System.Data.DataTable();
+                ad.Fill(dt);
+                return dt;
+            }
+        }
+
+        /// <summary>Selects a tab of the main window as a click on its header does.</summary>
+        public static void Tab(SearchPrd w, string name)
+        {
+            Get<DevComponents.DotNetBar.TabControl>(w, "tabControl2").SelectedTab = Get<DevComponents.DotNetBar.TabItem>(w, name);
+        }
+
         /// <summary>Runs the message loop until the condition holds (work on other threads
         /// comes back through Invoke).</summary>
         public static bool Until(Func<bool> done, int ms = 15000)

@@ -20,19 +20,6 @@ namespace Galnovo.Tests
 
         public WebJobsTests() { TestApp.Start(); }
 
-        // Runs sql on the central stand-in (values as @p0, @p1, ...) and gives what it selects.
-        static DataTable Srv(string sql, params object[] values)
-        {
-            using (var con = new SqlConnection(GlobalClass.DecryptString(GlobalClassOledbCon.activeConString)))
-            {
-                var ad = new SqlDataAdapter(sql, con);
-                for (int i = 0; i < values.Length; i++) ad.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
-                var dt = new DataTable();
-                ad.Fill(dt);
-                return dt;
-            }
-        }
-
         // My company (5101, Wardha) locally and centrally; suppliers 5102 (Wardha) and 5103 (Akola, a favourite).
         static SearchPrd Me()
         {
@@ -41,7 +28,7 @@ namespace Galnovo.Tests
             TestApp.Exec("update PrjSet set paths='5101' where sname='StartupCompId'");
             TestApp.Exec("update PrjSet set paths='http://portal.example/dbz',active=1 where sname='LinkName'");
             TestApp.Exec("update PrjSet set active=0 where sname='OwnSmsLink'");
-            Srv("delete from company where compid between 5101 and 5104;delete from mprodinf where compid between 5101 and 5104;" +
+            TestApp.Srv("delete from company where compid between 5101 and 5104;delete from mprodinf where compid between 5101 and 5104;" +
                 "delete from mmfginf where compid between 5101 and 5104;delete from syncprty where dbzrid=@p0;delete from mprtyinf where compid=5101;" +
                 "insert into company(compid,compname,comptown,mobile,drgbzrid) values (5101,'Kiran Medicals','Wardha','9800005101',@p0)," +
                 "(5102,'Vasu Pharma','Wardha','9800005102','GN0000005102'),(5103,'Yash Agencies','Akola','9800005103','GN0000005103');" +
@@ -70,10 +57,6 @@ namespace Galnovo.Tests
         static void Click(SearchPrd w, string handler) { TestApp.Call(w, handler, null, null); }
         static Control C(SearchPrd w, string name) { return TestApp.Get<Control>(w, name); }
         static DataGridView G(SearchPrd w, string name) { return TestApp.Get<DataGridView>(w, name); }
-        static void Tab(SearchPrd w, string name)
-        {
-            TestApp.Get<DevComponents.DotNetBar.TabControl>(w, "tabControl2").SelectedTab = TestApp.Get<DevComponents.DotNetBar.TabItem>(w, name);
-        }
         static string Download(string name) { return GlobalClass.ActualPathForDownload(name); }
 
         // ---- Product search (JOBS.md 4): file mode through the portal, direct mode on the server connection
@@ -126,14 +109,14 @@ namespace Galnovo.Tests
         public void PdaOrdersListAndDownloadThroughPortal()
         {
             var w = Me();
-            Srv("delete from mpotrn where ordid in (510101,510102);delete from mpomst where compid=5101;" +
+            TestApp.Srv("delete from mpotrn where ordid in (510101,510102);delete from mpomst where compid=5101;" +
                 "insert into mpomst(ordid,compid,sysprty,ordno,orddt,ordamt) values (510101,5101,'P9','PO-51','05/02/2024',125.50),(510102,5101,'P9','PO-52','06/02/2024',80);" +
                 "insert into mpotrn(ordid,sysprd,qty,free) values (510101,7,10,1),(510101,8,2,0),(510102,9,1,0)");
             foreach (var f in Directory.GetFiles(Download(""), "ord*.csv")) File.Delete(f);
             Click(w, "txtItemSrch_MouseDoubleClick");
             int asked = Files("portal", "*PdaInv*").Length;
             var pda = G(w, "dgvPda");
-            Tab(w, "tabItemPda");
+            TestApp.Tab(w, "tabItemPda");
             Assert.True(TestApp.Until(() => pda.Rows.Count == 2));
             Assert.Equal(new[] { "PO-51|Kiran Medicals", "PO-52|Kiran Medicals" }, Rows(pda, "ordno", "compname"));
             var po51 = pda.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ordno"].Value.ToString() == "PO-51");
@@ -143,7 +126,7 @@ namespace Galnovo.Tests
             Assert.Equal(asked + 2, Files("portal", "*PdaInv*").Length);
             string file = Directory.GetFiles(Download(""), "ord101*.csv").Single();
             Assert.Equal(new[] { "sysprty,sysprd,ordno,orddt,qty,free,ordamt", "P9,7,PO-51,05/02/2024,10.00,1.00,125.50", "P9,8,PO-51,05/02/2024,2.00,0.00,125.50" }, File.ReadAllLines(file));
-            Assert.Equal(new[] { "1", "0" }, Srv("select dwnld from mpomst where compid=5101 order by ordid").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(new[] { "1", "0" }, TestApp.Srv("select dwnld from mpomst where compid=5101 order by ordid").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             File.Delete(file);
             GlobalClass.SrchByFile = false;
             w.Close();
@@ -166,7 +149,7 @@ namespace Galnovo.Tests
             Assert.Contains("AtchFileName: 5101SuptFile.pdf", File.ReadAllText(Path.Combine(dir, "fields.txt")));
             string sent = File.ReadAllText(Path.Combine(dir, "uf.csv"));
             Assert.True(sent.Contains("Kiran Medicals") && sent.Contains("Wardha") && sent.Contains(MyId), sent);
-            var row = Srv("select compid,drgbzrid,compname,comptown,myipaddr from compset where compmsg=@p0", msg).Rows.Cast<DataRow>().Single();
+            var row = TestApp.Srv("select compid,drgbzrid,compname,comptown,myipaddr from compset where compmsg=@p0", msg).Rows.Cast<DataRow>().Single();
             Assert.Equal(new[] { "5101", MyId, "Kiran Medicals", "Wardha", "127.0.0.1" }, row.ItemArray.Select(Convert.ToString));
 
             // a chosen file goes in place of the company lines
@@ -176,7 +159,7 @@ namespace Galnovo.Tests
             C(w, "txtZipFilePath").Text = file;
             Click(w, "btnMsg_Click");
             Assert.Equal("closing stock 42", File.ReadAllText(Path.Combine(HelpDesk(msg + " again"), Path.GetFileName(file))));
-            Assert.Single(Srv("select compid from compset where compmsg=@p0", msg + " again").Rows.Cast<DataRow>());
+            Assert.Single(TestApp.Srv("select compid from compset where compmsg=@p0", msg + " again").Rows.Cast<DataRow>());
             File.Delete(file);
             w.Close();
         }
@@ -186,14 +169,14 @@ namespace Galnovo.Tests
         {
             var g = G(w, "dgvSmsHist");
             g.DataSource = null;
-            Tab(w, "tabItemSmsHist");
+            TestApp.Tab(w, "tabItemSmsHist");
             Assert.True(TestApp.Until(() => g.DataSource != null && (g.Rows.Count == 0 || g.Columns.Cast<DataGridViewColumn>().Any(c => c.HeaderText == "Message"))));
             return g;
         }
 
         static void ProviderLink(int balance)
         {
-            Srv("delete from smsinfo;insert into smsinfo(linkpath,senderid,stus) values ('http://sms.example/api/send?msg=','OPTINS',1);" +
+            TestApp.Srv("delete from smsinfo;insert into smsinfo(linkpath,senderid,stus) values ('http://sms.example/api/send?msg=','OPTINS',1);" +
                 "update company set smsbal=@p0 where compid=5101", balance);
             GlobalClass.SmsLinkUrl = "";
             GlobalClass.SmsBal = 0;
@@ -282,7 +265,7 @@ namespace Galnovo.Tests
         public void SupplierProductsFileHoldsProductsOfMySuppliers()
         {
             var w = Me();
-            Srv("insert into mprtyinf(compid,prtyid,prtyname,town,drgbzrid,grpid) values (5101,'S1','Vasu Pharma','Wardha','GN0000005102','CR')," +
+            TestApp.Srv("insert into mprtyinf(compid,prtyid,prtyname,town,drgbzrid,grpid) values (5101,'S1','Vasu Pharma','Wardha','GN0000005102','CR')," +
                 "(5101,'S2','Yash Agencies','Akola','GN0000005103','CR'),(5101,'C1','A customer','Wardha','GN0000005104','DR');" +
                 "insert into mprodinf(compid,sysprd,pname,ppack,mfrid) values (5104,1,'NOT MINE','1',1)");
             File.Delete(Download("MySuplPrd.csv"));

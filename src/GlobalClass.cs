@@ -1714,7 +1714,7 @@ namespace Galnovo
         public static int GlobalAcyear = 0;
         public static int AmcTotUsr = 1;
         public static int AmcPayYear = 0;
-        static bool DateWiseSoftFlg = true;
+        static bool DateWiseSoftFlg = false;
         public static string GlobalBrID = "0";
         public static int FileUploadTime = 0;
     }

@@ -339,7 +339,9 @@ namespace Galnovo
         private void dgvPda_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Both colour routines run after the sort, so they work on the re-ordered rows.
-            GlobalClass.DateWiseDvSort(e, "Orddt", dvDwnPdaInv, dgvPda);
+            // The column as the grid names it: DateWiseDvSort looks it up through a plain
+            // DataGridView, which under Mono compares names exactly.
+            GlobalClass.DateWiseDvSort(e, "orddt", dvDwnPdaInv, dgvPda);
             InvoiceColor();
             PdaOrdColor();
         }

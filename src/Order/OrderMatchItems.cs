@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -118,6 +120,10 @@ namespace Galnovo.Order
             this.dgvOrdSelectPrd.Size = new System.Drawing.Size(360, 191);
             this.dgvOrdSelectPrd.TabIndex = 2;
             this.dgvOrdSelectPrd.Visible = false;
+            this.dgvOrdSelectPrd.AllowUserToAddRows = false;
+            this.dgvOrdSelectPrd.ReadOnly = true;
+            this.dgvOrdSelectPrd.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvOrdSelectPrd_CellClick);
+            this.dgvOrdSelectPrd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvOrdSelectPrd_KeyDown);
             // 
             // dgvOrdMatch
             // 
@@ -192,6 +198,12 @@ namespace Galnovo.Order
                     OrderMatchGridStyle();
                 }
             }
+            // The product pop-up lists this company's own products.
+            SqlDataAdapter adapter = new SqlDataAdapter("select mprodinf.pname,mprodinf.ppack,mmfginf.mfgname from mprodinf inner join mmfginf on mmfginf.compid = mprodinf.compid and mmfginf.mfrid = mprodinf.mfrid where mprodinf.compid = @compid order by mprodinf.pname", GlobalClassOledbCon.Sqlcon);
+            adapter.SelectCommand.Parameters.AddWithValue("@compid", GlobalClass.GlobalCompid);
+            DataTable dtPrd = new DataTable();
+            adapter.Fill(dtPrd);
+            dgvOrdSelectPrd.DataSource = dtPrd;
         }
         private void OrderMatchItems_Shown(object sender, EventArgs e)
         {
@@ -268,10 +280,38 @@ namespace Galnovo.Order
                 // Assumes a 42-pixel top offset and 22 pixels per row, so row 3 places the pop-up
                 // at y = 42 + 3 * 22 = 108.
                 int gridLoc = (42 + Convert.ToInt32(dgvOrdMatch.CurrentRow.Index * 22));
-                dgvOrdSelectPrd.Location = new Point(800, gridLoc);
+                // x = 800 is the Sprdname column on a wide screen; a narrower grid keeps it inside.
+                dgvOrdSelectPrd.Location = new Point(Math.Min(800, panelOrderGrid.Width - dgvOrdSelectPrd.Width), gridLoc);
             }
             else
                 dgvOrdSelectPrd.Visible = false;
+        }
+
+        private void dgvOrdSelectPrd_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+            {
+                SelectPrd(e.RowIndex);
+            }
+        }
+
+        private void dgvOrdSelectPrd_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && dgvOrdSelectPrd.CurrentRow != null)
+            {
+                e.Handled = true;
+                SelectPrd(dgvOrdSelectPrd.CurrentRow.Index);
+            }
+        }
+
+        /// <summary>
+        /// The chosen product's name and pack go into the current line; the pop-up hides.
+        /// </summary>
+        private void SelectPrd(int row)
+        {
+            dgvOrdMatch.CurrentRow.Cells["Sprdname"].Value = dgvOrdSelectPrd.Rows[row].Cells["pname"].Value;
+            dgvOrdMatch.CurrentRow.Cells["Sprdpack"].Value = dgvOrdSelectPrd.Rows[row].Cells["ppack"].Value;
+            dgvOrdSelectPrd.Visible = false;
         }
     }
 }

@@ -132,6 +132,11 @@ namespace Galnovo.Order
         /// </summary>
         private void btnOrdPrint_Click(object sender, EventArgs e)
         {
+            // Nothing to print until a party is chosen.
+            if (GlobalClass.DtOrdDbzidFilter.Rows.Count == 0)
+            {
+                return;
+            }
             DataTable dt = GlobalClass.DtOrdDbzidFilter.DefaultView.ToTable(false, "compname", "comptown", "ordno", "orddt", "prdname", "prdpack", "qty", "Free");
             dt.Columns["compname"].ColumnName = "name";
             dt.Columns["comptown"].ColumnName = "town";

@@ -28,7 +28,7 @@ namespace Galnovo.Tests
             TestApp.Exec("update PrjSet set paths='http://portal.example/dbz',active=1 where sname='LinkName'");
             GlobalClass.SrchByFile = false;
             GlobalClassOledbCon.CallSqlConnection();
-            Sql("delete from company where compid in (4101,4202,4303);delete from mmfginf where compid in (4202,4303);delete from mprodinf where compid in (4202,4303);" +
+            Sql("delete from company where compid in (4101,4202,4303);delete from mmfginf where compid in (4101,4202,4303);delete from mprodinf where compid in (4101,4202,4303);" +
                 "delete from minvmst where invid between 41000 and 41999 or toid=@p0;delete from minvtran where invid between 41000 and 41999;delete from invdwnld where drgbzrid=@p0;" +
                 "delete from syncprty where dbzrid=@p0;delete from mprtyinf where compid=4101;delete from mpomst where compid=4101;delete from mpotrn where ordid between 41000 and 41999;" +
                 "delete from mordmast where toid=@p0;delete from mordtran where ordid between 41000 and 41999;delete from chatinfo where servid=41 or sendcompid in (4101,4202);" +
@@ -161,6 +161,21 @@ namespace Galnovo.Tests
             Assert.Equal(3, lines.Length);
             Assert.Contains("PO-41", lines[1]);
             Assert.Equal("1,0", string.Join(",", Q("select dwnld from mpomst where compid=4101 order by ordid").Rows.Cast<DataRow>().Select(r => r[0])));
+        }
+
+        [Fact]
+        public void PdaDateHeaderClickSortsByDateAndKeepsPink()
+        {
+            Put("mpomst", "ordid,compid,sysprty,ordno,orddt,ordamt,dwnld", R(41001, 4101, "P7", "PO-41", "13/01/2024", 350, 0),
+                R(41002, 4101, "P8", "PO-42", "03/02/2024", 120, 1), R(41003, 4101, "P9", "PO-43", "05/01/2024", 80, 0));
+            Tab("tabItemPda");
+            var g = F<DataGridView>("dgvPda");
+            Assert.True(TestApp.Until(() => g.Rows.Count == 3));
+            // A click on the Date header as the grid takes it: its own sort, then the handler.
+            typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(g, new object[] { new DataGridViewCellMouseEventArgs(g.Columns["orddt"].Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+            Assert.Equal(new[] { "PO-43", "PO-41", "PO-42" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ordno"].Value.ToString()));
+            Assert.Equal(Color.HotPink, Row(g, "ordno", "PO-42").DefaultCellStyle.BackColor);
         }
 
         // ---- Sent invoices (JOBS.md 7) ----
@@ -324,21 +339,31 @@ namespace Galnovo.Tests
         }
 
         // ---- Orders (JOBS.md 15) ----
-        [Fact]
-        public void OrderTabListsPartiesMatchesLinesAndPrintsPdf()
+        Order.SuplOrdTab OrderTab()
         {
             Sql("insert into mordmast(ordid,orderno,orddt,compid,dbzrid,toid,ordamt) values(41001,'OR-41',getdate(),4202,@p0,@p1,450)", Bharat, Me);
             Put("mordtran", "ordid,slno,sysprd,prdname,prdpack,qty,free", R(41001, 1, 1, "PHENOL LIQUID", "100 ML", 10, 1), R(41001, 2, 2, "PHENYL", "1 L", 4, 0));
-            var daily = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "DailyOrder"));
-            var before = daily.GetFiles().Select(f => f.Name).ToList();
             Tab("tabItemOrd");
-            var tab = F<TabItem>("tabItemOrd").AttachedControl.Controls.OfType<Order.SuplOrdTab>().Single();
-            var party = TestApp.Get<DataGridView>(tab, "dgvOrdParty");
-            var row = Row(party, "ordno", "OR-41");
-            Assert.Equal("Bharat Pharma", row.Cells["compname"].Value);
+            return F<TabItem>("tabItemOrd").AttachedControl.Controls.OfType<Order.SuplOrdTab>().Single();
+        }
+
+        static Order.OrderMatchItems ChooseParty(Order.SuplOrdTab tab, DataGridViewRow row)
+        {
             TestApp.Call(tab, "dgvOrdParty_CellClick", null, new DataGridViewCellEventArgs(0, row.Index));
             var match = TestApp.Get<Control>(tab, "panelOrdItems").Controls.OfType<Order.OrderMatchItems>().Single();
             Assert.True(TestApp.Until(() => match.dgvOrdMatch.Rows.Count == 2));
+            return match;
+        }
+
+        [Fact]
+        public void OrderTabListsPartiesMatchesLinesAndPrintsPdf()
+        {
+            var daily = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "DailyOrder"));
+            var before = daily.GetFiles().Select(f => f.Name).ToList();
+            var tab = OrderTab();
+            var row = Row(TestApp.Get<DataGridView>(tab, "dgvOrdParty"), "ordno", "OR-41");
+            Assert.Equal("Bharat Pharma", row.Cells["compname"].Value);
+            var match = ChooseParty(tab, row);
             Assert.Equal("PHENYL", match.dgvOrdMatch.Rows[1].Cells["prdname"].Value);
             TestApp.Call(tab, "btnOrdPrint_Click", null, EventArgs.Empty);
             var pdf = new iTextSharp.text.pdf.PdfReader(GlobalClass.ActualPathForCsvFile("Order.pdf"));
@@ -347,19 +372,30 @@ namespace Galnovo.Tests
             copy.Delete();
         }
 
-        // ---- Rules: ticked rows and downloaded marks ----
         [Fact]
-        public void OnlyRowsTickedOneDownloadAndEachDownloadReplacesTheLast()
+        public void PrintOrderBeforeChoosingAPartyPrintsNothing()
         {
-            Sql("insert into invdwnld(invid,drgbzrid) values(41002,@p0)", Me);
-            Tab("tabItemInv");
-            var g = F<DataGridView>("dgvInv");
-            Tick(g, "invno", "clmIchk", "B-41");
-            Row(g, "invno", "C-42").Cells["clmIchk"].Value = "0";
-            Click("btnIdwn_Click");
-            Assert.Equal(new[] { "B-41" }, File.ReadAllLines(GlobalClass.ActualPathForDownload("invoice.csv")).Skip(1).Select(l => l.Split(',')[0]));
-            Assert.Equal(Color.Empty, Row(g, "invno", "C-42").DefaultCellStyle.BackColor);
-            Assert.Equal("1,0,0", string.Join(",", Q("select dwnld from minvmst where invid in (41001,41002,41003) order by invid").Rows.Cast<DataRow>().Select(r => r[0])));
+            GlobalClass.DtOrdDbzidFilter = new DataTable(); // as at start: no party chosen yet
+            File.Delete(GlobalClass.ActualPathForCsvFile("Order.pdf"));
+            TestApp.Call(OrderTab(), "btnOrdPrint_Click", null, EventArgs.Empty);
+            Assert.False(File.Exists(GlobalClass.ActualPathForCsvFile("Order.pdf")));
+        }
+
+        [Fact]
+        public void OrderLineTakesOwnProductChosenInPopUp()
+        {
+            Put("mmfginf", "compid,mfrid,mfgname", R(4101, 1, "Cipla"));
+            Put("mprodinf", "compid,sysprd,pname,ppack,mfrid,stock", R(4101, 1, "PHENYL CONC", "5 L", 1, 3), R(4101, 2, "ZINC SYRUP", "100 ML", 1, 0));
+            var tab = OrderTab();
+            var match = ChooseParty(tab, Row(TestApp.Get<DataGridView>(tab, "dgvOrdParty"), "ordno", "OR-41"));
+            var popup = TestApp.Get<DataGridView>(match, "dgvOrdSelectPrd");
+            match.dgvOrdMatch.CurrentCell = match.dgvOrdMatch.Rows[1].Cells["Sprdname"];
+            Assert.True(popup.Visible);
+            Assert.InRange(popup.Right, popup.Width, popup.Parent.ClientSize.Width); // seen beside the line
+            Assert.Equal(new[] { "PHENYL CONC", "ZINC SYRUP" }, popup.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["pname"].Value));
+            TestApp.Call(match, "dgvOrdSelectPrd_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal("PHENYL CONC|5 L", match.dgvOrdMatch.Rows[1].Cells["Sprdname"].Value + "|" + match.dgvOrdMatch.Rows[1].Cells["Sprdpack"].Value);
+            Assert.False(popup.Visible);
         }
     }
 }

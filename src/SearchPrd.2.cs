@@ -356,13 +356,15 @@ namespace Galnovo
                 // Hosted once; later visits show the same bill screen.
                 if (this.panelWebBroweser.Controls.Count == 0)
                 {
-                    this.panelWebBroweser.Controls.Add(new Galnovo.DwnInv.AwacsBill
+                    Galnovo.DwnInv.AwacsBill bill = new Galnovo.DwnInv.AwacsBill
                     {
                         TopLevel = false,
-                        Visible = true,
                         FormBorderStyle = FormBorderStyle.None,
                         Dock = DockStyle.Fill
-                    });
+                    };
+                    // Made visible once it is in the panel, so it draws on the first visit.
+                    this.panelWebBroweser.Controls.Add(bill);
+                    bill.Visible = true;
                 }
             }
             else if (this.tabControl2.SelectedTab.Name == "tabStatus")

@@ -48,6 +48,56 @@ namespace DevComponents.DotNetBar.Controls
             base.OnCellPainting(e);
         }
 
+        // Windows Forms raises CellContentDoubleClick when a cell's content is double-clicked;
+        // Mono raises only CellDoubleClick.
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+                OnCellContentDoubleClick(e);
+        }
+
+        // Windows Forms moves the focus on when a grid that holds it is hidden, and the grid ends
+        // its edit; Mono leaves it in the hidden grid's editor, so keys no longer reach the form
+        // (and a selected control of a hosted form gets no focus unless asked).
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible && ContainsFocus)
+            {
+                EndEdit();
+                var c = GetContainerControl() as ContainerControl;
+                // Once the handler that hid it has shown what takes its place.
+                if (c != null)
+                    BeginInvoke((MethodInvoker)delegate
+                    {
+                        if (c.SelectNextControl(this, true, true, true, true)) c.ActiveControl.Focus();
+                    });
+            }
+        }
+
+        // A new source with the same columns keeps them under Windows Forms (width, visibility,
+        // header, style); Mono makes them anew, so their settings are put back.
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                var kept = new System.Collections.Generic.List<DataGridViewColumn>();
+                foreach (DataGridViewColumn c in base.Columns) if (c.IsDataBound) kept.Add(c);
+                base.DataSource = value;
+                foreach (var old in kept)
+                {
+                    var c = Columns[old.Name];
+                    if (c == null || c == old) continue;
+                    c.Visible = old.Visible;
+                    c.Width = old.Width;
+                    c.HeaderText = old.HeaderText;
+                    c.DefaultCellStyle = old.DefaultCellStyle;
+                }
+            }
+        }
+
         // Windows Forms finds a column by name whatever its case (Columns["CompName"] for a
         // column "compname"); Mono's collection compares exactly, so the grid keeps one that doesn't.
         public new ColumnCollection Columns { get { return (ColumnCollection)base.Columns; } }

@@ -47,6 +47,7 @@ namespace DevComponents.DotNetBar
         readonly Label title = new Label { Dock = DockStyle.Top, Height = 26, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ControlDark, ForeColor = SystemColors.ControlLightLight };
         bool expanded = true;
         int fullHeight;
+        readonly System.Collections.Generic.List<Control> content = new System.Collections.Generic.List<Control>();
 
         public ExpandablePanel()
         {
@@ -69,6 +70,9 @@ namespace DevComponents.DotNetBar
                 if (value == expanded) return;
                 if (!value) fullHeight = Height;
                 expanded = value;
+                // Collapsed, only the title shows: the content (bottom-docked parts too) hides.
+                if (!value) foreach (Control c in Controls) { if (c != title && c.Visible) { content.Add(c); c.Visible = false; } }
+                else { foreach (var c in content) c.Visible = true; content.Clear(); }
                 Height = value ? Math.Max(fullHeight, TitleHeight) : TitleHeight;
                 ShowTitle();
                 ExpandedChanged?.Invoke(this, EventArgs.Empty);

@@ -208,17 +208,34 @@ namespace Galnovo.Tests
         }
 
         [Fact]
-        public void Search_LineView_EscBack()
+        public void Search_FiltersBillsAndKeepsHiddenColumnsHidden()
         {
             SQLiteConnection con;
             using (var form = Bills(out con, Bill("INV1", "PARA", "DOLO") + Bill("INV2", "ZINC")))
             {
                 var head = Grid(form, "dgvInvHead");
-                C(form, "txtSrch").Text = "INV2";
-                Assert.Equal(1, head.Rows.Count);
-                head.CurrentCell = head.Rows[0].Cells["InvNo"];
-                Call(form, "dgvInvHead_CellContentDoubleClick", null, new DataGridViewCellEventArgs(head.CurrentCell.ColumnIndex, 0));
+                var box = C(form, "txtSrch");
+                foreach (string text in new[] { "I", "IN", "INV2" }) box.Text = text; // one key at a time
+                Assert.Equal("INV2", Assert.Single(head.Rows.Cast<DataGridViewRow>()).Cells["InvNo"].Value);
+                Assert.False(head.Columns["sysno"].Visible);
+            }
+        }
+
+        [Fact]
+        public void DoubleClickShowsBillLines_EscBack()
+        {
+            SQLiteConnection con;
+            using (var form = Bills(out con, Bill("INV1", "PARA", "DOLO") + Bill("INV2", "ZINC")))
+            {
+                var head = Grid(form, "dgvInvHead");
+                var row = head.Rows.Cast<DataGridViewRow>().First(r => "INV2".Equals(r.Cells["InvNo"].Value));
+                head.CurrentCell = row.Cells["InvNo"];
+                head.Focus();
+                head.BeginEdit(false); // a double-click's second click edits the cell
+                // The grid's double-click as a user's double-click on the cell raises it.
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", Any).Invoke(head, new object[] { new DataGridViewCellEventArgs(head.CurrentCell.ColumnIndex, row.Index) });
                 Assert.True(Grid(form, "dgvInvTran").Visible);
+                Assert.True(TestApp.Until(() => form.ContainsFocus && !head.IsCurrentCellInEditMode), "keys still reach the screen");
                 Assert.Equal("ZINC", Grid(form, "dgvInvTran").Rows[0].Cells["PRODNAME"].Value);
                 Call(form, "AwacsBill_KeyDown", null, new KeyEventArgs(Keys.Escape));
                 Assert.True(head.Visible);

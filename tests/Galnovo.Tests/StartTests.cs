@@ -22,7 +22,7 @@ namespace Galnovo.Tests
         public void FirstStartMakesFoldersDatabaseAndSettingsAndOpensWindow()
         {
             TestApp.Start();
-            Assert.True(TestApp.WindowOpened);
+            Assert.True(TestApp.WindowOpened); // with no company of StartupCompId 0
             foreach (var dir in new[] { "Download", "pdf", "CsvFiles\\log", "awacs", "DelInv" })
                 Assert.True(Directory.Exists(GlobalClass.ActualPathForApp(dir)), dir);
             var tables = Query("select name from sqlite_master").Rows.Cast<DataRow>().Select(r => r[0].ToString().ToLower()).ToList();
@@ -54,30 +54,48 @@ namespace Galnovo.Tests
         }
 
         [Fact]
-        public void WindowOpensWithoutStartupCompany()
-        {
-            TestApp.Exec("update PrjSet set paths='999' where sname='StartupCompId'");
-            GlobalClass.GlobalCompname = "";
-            var w = TestApp.Window();
-            Assert.True(w.Visible);
-            Assert.Equal("", GlobalClass.GlobalCompname);
-            w.Close();
-        }
-
-        [Fact]
         public void SelectingTabsRunsTheirLoaders()
         {
             TestApp.Exec("delete from company");
             TestApp.Exec("insert into company(compid,compname,drgbzrid,gstno) values(7,'Shree Medicals','DBZ000007','27XYZ')");
             TestApp.Exec("update PrjSet set paths='7' where sname='StartupCompId'");
             var w = TestApp.Window();
+            // Mono draws the hosted bill screen on the first visit only when it is made visible
+            // once it is in its panel.
+            var bill = TestApp.Get<System.Windows.Forms.Control>(w, "panelWebBroweser");
+            bool shownBeforeAdded = true;
+            bill.ControlAdded += (s, e) => shownBeforeAdded = e.Control.Visible;
             TestApp.Tab(w, "tabAwacs");
             Assert.Equal("27XYZ", TestApp.Get<System.Windows.Forms.TextBox>(w, "txtGstin").Text);
+            Assert.False(shownBeforeAdded);
+            Assert.True(TestApp.Get<System.Windows.Forms.Control>(bill.Controls[0], "dgvInvHead").Visible);
             var ord = TestApp.Get<DevComponents.DotNetBar.TabItem>(w, "tabItemOrd");
             TestApp.Tab(w, "tabItemOrd");
             Assert.Contains(ord.AttachedControl.Controls.Cast<System.Windows.Forms.Control>(), c => c is Galnovo.Order.SuplOrdTab);
             TestApp.Tab(w, "tabStatus");
             Assert.True(TestApp.Until(() => TestApp.Get<System.Windows.Forms.DataGridView>(w, "dgvLogStatus").DataSource != null));
+            w.Close();
+        }
+
+        [Fact]
+        public void ContactUsPanelCollapsesAndExpandsAgain_FreeAreaShowsDeleteOld()
+        {
+            var w = TestApp.Window();
+            TestApp.Tab(w, "tabItemContactUs");
+            var panel = TestApp.Get<DevComponents.DotNetBar.ExpandablePanel>(w, "expanelMsg1");
+            var title = panel.Controls.OfType<System.Windows.Forms.Label>().Single(l => l.Text.EndsWith(panel.TitleText));
+            var click = typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            click.Invoke(title, new object[] { System.EventArgs.Empty });
+            System.Windows.Forms.Application.DoEvents();
+            // Collapsed: nothing of the panel covers its title, and the tab's free area takes the double-click.
+            Assert.DoesNotContain(panel.Controls.Cast<System.Windows.Forms.Control>(), c => c != title && c.Visible && c.Bounds.IntersectsWith(title.Bounds));
+            var tabPanel = TestApp.Get<System.Windows.Forms.Control>(w, "tabControlPanel12");
+            Assert.Null(tabPanel.GetChildAtPoint(new System.Drawing.Point(10, panel.Bottom + 10)));
+            TestApp.Call(w, "tabControlPanel12_MouseDoubleClick", null, null);
+            Assert.True(TestApp.Get<System.Windows.Forms.Control>(w, "panelDelInv").Visible);
+            click.Invoke(title, new object[] { System.EventArgs.Empty });
+            Assert.True(panel.Expanded);
+            Assert.True(TestApp.Get<System.Windows.Forms.Control>(w, "btnMsg").Visible);
             w.Close();
         }
 

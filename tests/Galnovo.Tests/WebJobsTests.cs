@@ -101,7 +101,13 @@ namespace Galnovo.Tests
                 Assert.True(TestApp.Until(() => !TestApp.Get<Timer>(w, "timerSearchFlg").Enabled, 20000));
                 Assert.False(TestApp.Until(() => G(w, "dgvAll").Rows.Count > 0, 1500));
             }
-            finally { GlobalClassOledbCon.GalnovoPath = "http://portal.example/dbz"; GlobalClass.SrchByFile = false; w.Close(); }
+            finally
+            {
+                GlobalClassOledbCon.GalnovoPath = "http://portal.example/dbz"; GlobalClass.SrchByFile = false; w.Close();
+                // Mono: what is left of the 502 answer, once finalized, can abort a later request's
+                // connection to the same proxy, so it is finalized here, while no request runs.
+                GC.Collect(); GC.WaitForPendingFinalizers();
+            }
         }
 
         // ---- PDA orders (JOBS.md 6) in file mode

@@ -26,7 +26,7 @@ namespace Galnovo
                 StreamWriter a1 = new StreamWriter(fs1);
                 a1.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
 
-                String rowd = dt.Rows[0]["PACKING"].ToString();
+                String rowd = dt.Rows[0]["invamt"].ToString();
 
                 for (int a = 0; a < dt.Rows.Count; a++)
                 {
@@ -74,7 +74,7 @@ namespace Galnovo
                 StreamWriter a1 = new StreamWriter(fs1);
                 a1.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
 
-                String rowd = dt.Rows[0]["prdpack"].ToString();
+                String rowd = dt.Rows[0]["TAXABLE"].ToString();
 
                 for (int a = 0; a < dt.Rows.Count; a++)
                 {
@@ -115,7 +115,7 @@ namespace Galnovo
             if (FileName != "")
             {
                 string mrgtext = File.ReadAllText(FileName);
-                mrgtext = mrgtext.Replace("mcat,companyid,display_code,vertical,division,brand,Supplier Name,Supplier Code,Supplier State,Supplier GST,Supplier Channel,Inv date,Inv No,GRN No,grndate,warehouse,WAREHOUSE ADDRESS,Item code,Item name,HSN Code,mrp,Purchase rate,Batch,MFG DATE,EXPDATE,Received Qty,Selling,QTY in Pcs,Qty in CLD,Taxable amount,GST Perc,sgstrate,sgst,cgstrate,cgst,igstrate,igst,GST Cess Amt,GST Cess Perc,Item Net Amount,remarks,Order ID,status,Supplier Payable,Discount %,Supplier Shipping Name,Branch,Conversion unit,Conversion Factor,Disc. Amount,liquidition Discount Amt,liquidition Discount %,Claim 1%,Claim Amount,Actual Purchase Rate", "mcat,companyid,display_code,vertical,division,brand,SupplierName,Supplier Code,Supplier State,Supplier GST,Supplier Channel,invdt,invno,GRN No,grndate,warehouse,WAREHOUSE ADDRESS,Item code,prdname,HSNCODE,mrp,rate,batchno,MFG DATE,expdt,Received Qty,Selling,QTY in Pcs,Qty in CLD,Taxable amount,GST Perc,sgstrate,sgst,cgstrate,cgst,igstrate,igst,GST Cess Amt,GST Cess Perc,Item Net Amount,remarks,Order ID,status,Invamt,DiscPer,Supplier Shipping Name,Branch,Conversion unit,Conversion Factor,DiscAmt,liquidition Discount Amt,liquidition Discount %,Claim 1%,Claim Amount,Actual Purchase Rate");
+                mrgtext = mrgtext.Replace("mcat,companyid,display_code,vertical,division,brand,Supplier Name,Supplier Code,Supplier State,Supplier GST,Supplier Channel,Inv date,Inv No,GRN No,grndate,warehouse,WAREHOUSE ADDRESS,Item code,Item name,HSN Code,mrp,Purchase rate,Batch,MFG DATE,EXPDATE,Received Qty,Selling,QTY in Pcs,Qty in CLD,Taxable amount,GST Perc,sgstrate,sgst,cgstrate,cgst,igstrate,igst,GST Cess Amt,GST Cess Perc,Item Net Amount,remarks,Order ID,status,Supplier Payable,Discount %,Supplier Shipping Name,Branch,Conversion unit,Conversion Factor,Disc. Amount,liquidition Discount Amt,liquidition Discount %,Claim 1%,Claim Amount,Actual Purchase Rate", "mcat,companyid,display_code,vertical,division,mfg,SupplierName,Supplier Code,Supplier State,Supplier GST,Supplier Channel,invdt,invno,GRN No,grndate,warehouse,WAREHOUSE ADDRESS,Item code,prdname,HSNCODE,mrp,rate,batchno,MFG DATE,expdt,qty,Selling,QTY in Pcs,Qty in CLD,Taxable amount,GST Perc,sgstrate,sgst,cgstrate,cgst,igstrate,igst,GST Cess Amt,GST Cess Perc,Item Net Amount,remarks,Order ID,status,Invamt,DiscPer,Supplier Shipping Name,Branch,Conversion unit,Conversion Factor,DiscAmt,liquidition Discount Amt,liquidition Discount %,Claim 1%,Claim Amount,Actual Purchase Rate");
                 File.WriteAllText(FileName, mrgtext);
                 dt = GlobalClass.CSVFileToDt(FileName);
 
@@ -137,6 +137,7 @@ namespace Galnovo
                         expirydate = expirydate.Substring(5, 2) + "/" + expirydate.Substring(2, 2);
                     else
                         expirydate = "";
+                    // The file has no free-quantity column, so free is written as 0.
                     string requestMarg = invno + "," + invoice_date + "," + rowd + ","
                         + dt.Rows[a]["SupplierName"].ToString() + ",'',"
                         + GlobalClass.GlobalDrgbzrid + ","
@@ -148,7 +149,7 @@ namespace Galnovo
                         + dt.Rows[a]["rate"].ToString() + ","
                         + dt.Rows[a]["rate"].ToString() + ","
                         + dt.Rows[a]["qty"].ToString() + ","
-                        + dt.Rows[a]["free"].ToString() + ","
+                        + "0,"
                         + dt.Rows[a]["DiscPer"].ToString() + ","
                         + dt.Rows[a]["DiscAmt"].ToString() + ",0,0,0,"+ rowd +",6,"
                         + dt.Rows[a]["HSNCODE"].ToString() + "";

@@ -129,6 +129,24 @@ namespace Galnovo.Tests
             Assert.Contains("not converted", Import("comboItem4", Csv2 + "\n" + Items(Csv2, "prdname={n};expdt={e};qty=1", "12/25")));
         }
 
+        public static IEnumerable<object[]> BillFiles()
+        {
+            string marg = Marg + "\n" + Row(Marg, "COMPANY NAME=ACME;PACKING=10S;QTY=5;BILL VALUE=500;DATE=2024-04-01") + "\n";
+            const string patanjali = "mcat,companyid,display_code,vertical,division,brand,Supplier Name,Supplier Code,Supplier State,Supplier GST,Supplier Channel,Inv date,Inv No,GRN No,grndate,warehouse,WAREHOUSE ADDRESS,Item code,Item name,HSN Code,mrp,Purchase rate,Batch,MFG DATE,EXPDATE,Received Qty,Selling,QTY in Pcs,Qty in CLD,Taxable amount,GST Perc,sgstrate,sgst,cgstrate,cgst,igstrate,igst,GST Cess Amt,GST Cess Perc,Item Net Amount,remarks,Order ID,status,Supplier Payable,Discount %,Supplier Shipping Name,Branch,Conversion unit,Conversion Factor,Disc. Amount,liquidition Discount Amt,liquidition Discount %,Claim 1%,Claim Amount,Actual Purchase Rate";
+            yield return A("comboItem5", marg);
+            yield return A("CmbMargFmcg", marg);
+            yield return A("CmbSwil3Inv", Swil + "\n" + Row(Swil, "c8=ACME;prdpack=10S;QTY=5;TAXABLE=500") + "\n");
+            yield return A("CmbPatanjali", patanjali + "\n" + Row(patanjali, "brand=ACME;Received Qty=5;Supplier Payable=500;Inv date=2024-04-01") + "\n");
+        }
+
+        // A supplier's own file: invamt and prdamt take its bill value, not a pack or packing charge.
+        [Theory, MemberData(nameof(BillFiles))]
+        public void SupplierFile_BillValueMakerAndQtyInTheirColumns(string item, string text)
+        {
+            Assert.DoesNotContain("not converted", Import(item, text));
+            Assert.Equal(new[] { "500", "ACME", "5", "500" }, File.ReadAllLines(Invoice)[1].Split(',').Where((f, i) => i == 2 || i == 8 || i == 14 || i == 21));
+        }
+
         // ---- GST and AWACS logins (JOBS.md 13) ----
 
         [Fact]

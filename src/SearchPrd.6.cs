@@ -29,7 +29,7 @@ namespace Galnovo
                 // Only this branch opens it, so an empty table leaves the previous output as it
                 // was.
                 FileStream fs = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                StreamWriter sWrites = new StreamWriter(fs);
+                using StreamWriter sWrites = new StreamWriter(fs);
 
                 // Every converter writes this same 24-column header, and each row must keep this
                 // order. Fields are joined without quoting, so a value holding a comma shifts
@@ -88,7 +88,7 @@ namespace Galnovo
 
 
                     FileStream fsOut = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                    StreamWriter sWrite = new StreamWriter(fsOut);
+                    using StreamWriter sWrite = new StreamWriter(fsOut);
 
                     sWrite.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -168,7 +168,7 @@ namespace Galnovo
 
 
                     FileStream fsOut = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                    StreamWriter sWrite = new StreamWriter(fsOut);
+                    using StreamWriter sWrite = new StreamWriter(fsOut);
 
                     sWrite.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
 
@@ -240,7 +240,7 @@ namespace Galnovo
 
 
                     FileStream fsOut = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                    StreamWriter sWrite = new StreamWriter(fsOut);
+                    using StreamWriter sWrite = new StreamWriter(fsOut);
 
                     sWrite.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -279,7 +279,7 @@ namespace Galnovo
             {
                 // replace first line of file with proper header line to make recognise datatable where there is no any headerline 
 
-                StreamReader objSR1 = System.IO.File.OpenText(FileName);
+                using StreamReader objSR1 = System.IO.File.OpenText(FileName);
                 string FirstLine = objSR1.ReadLine();
                 string[] FirstLines = new string[0];
                 // If the first line is empty, FirstLines stays empty and reading index 2 below
@@ -320,7 +320,7 @@ namespace Galnovo
 
 
                     FileStream fsOut = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                    StreamWriter sWrite = new StreamWriter(fsOut);
+                    using StreamWriter sWrite = new StreamWriter(fsOut);
                                     
                     sWrite.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -431,7 +431,7 @@ namespace Galnovo
 
 
                     FileStream fsOut = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                    StreamWriter sWrite = new StreamWriter(fsOut);
+                    using StreamWriter sWrite = new StreamWriter(fsOut);
 
                     sWrite.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -489,7 +489,7 @@ namespace Galnovo
 
                 //following code to replace first line of the file with the header line
                 
-                StreamReader objSR = System.IO.File.OpenText(FileName);
+                using StreamReader objSR = System.IO.File.OpenText(FileName);
                 string FirstLine = objSR.ReadLine();
                 string[] FirstLines = new string[0];
                 if (FirstLine != "")
@@ -550,7 +550,7 @@ namespace Galnovo
                     
 
                     FileStream fsOut = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                    StreamWriter sWrite = new StreamWriter(fsOut);
+                    using StreamWriter sWrite = new StreamWriter(fsOut);
 
                     sWrite.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -599,7 +599,7 @@ namespace Galnovo
             DataTable dt = new DataTable();
             if (FileName != "")
             {
-                FileStream fss = new FileStream(FileName, FileMode.Open, FileAccess.ReadWrite);
+                using FileStream fss = new FileStream(FileName, FileMode.Open, FileAccess.ReadWrite);
                 StreamReader sws = new StreamReader(fss);
                 // The first line holds the invoice number in field 2 and the date in field 3, read
                 // before the line is blanked below.
@@ -657,7 +657,7 @@ namespace Galnovo
 
                 MrgInvSuplTown = "";
                 FileStream fs = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                StreamWriter sWrite = new StreamWriter(fs);
+                using StreamWriter sWrite = new StreamWriter(fs);
 
                 sWrite.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
                 for (int i = 0; i < dt.Rows.Count; i++)

@@ -23,7 +23,7 @@ namespace Galnovo
 
                 MrgInvSuplTown = "";
                 FileStream fs1 = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                StreamWriter a1 = new StreamWriter(fs1);
+                using StreamWriter a1 = new StreamWriter(fs1);
                 a1.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
 
                 String rowd = dt.Rows[0]["invamt"].ToString();
@@ -71,7 +71,7 @@ namespace Galnovo
 
                 MrgInvSuplTown = "";
                 FileStream fs1 = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                StreamWriter a1 = new StreamWriter(fs1);
+                using StreamWriter a1 = new StreamWriter(fs1);
                 a1.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
 
                 String rowd = dt.Rows[0]["TAXABLE"].ToString();
@@ -121,7 +121,7 @@ namespace Galnovo
 
                 MrgInvSuplTown = "";
                 FileStream fs1 = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                StreamWriter a1 = new StreamWriter(fs1);
+                using StreamWriter a1 = new StreamWriter(fs1);
                 a1.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
 
                 String rowd = dt.Rows[0]["Invamt"].ToString();

@@ -74,11 +74,11 @@ namespace Galnovo
                 {
                     lcStr = lcStr.Substring(2, lcStr.Length - 2);
                 }
-                if (lcStr.Substring(1, 1) == "X")
+                if (lcStr.Length > 1 && lcStr.Substring(1, 1) == "X")
                 {
                     lcStr = STUFF(lcStr, 1, 1, "S");
                 }
-                if (lcStr.Substring(1, 2) == "WH")
+                if (lcStr.Length > 2 && lcStr.Substring(1, 2) == "WH")
                 {
                     lcStr = "W" + lcStr.Substring(3);
                 }
@@ -100,14 +100,14 @@ namespace Galnovo
                 if (Convert.ToInt32(lcPos) > 1) // not for 1st element
                 {
                     lcLastltr1 = lcStr.Substring(Convert.ToInt32(lcPos) - 2, 1);
-                    if (lcVowels.IndexOf(lcLastltr1) > 0)
+                    if (lcVowels.IndexOf(lcLastltr1) >= 0)
                     {
                         flagAR = true;
                     }
                 }
                 // A vowel is coded only at the first position read. No case in the switch adds a
                 // vowel.
-                if (Convert.ToInt32(lcPos) == 1 && lcVowels.IndexOf(lcCurltr) > 0)
+                if (Convert.ToInt32(lcPos) == 1 && lcVowels.IndexOf(lcCurltr) >= 0)
                 {
                     lmeta += lcCurltr;
                 }
@@ -116,17 +116,21 @@ namespace Galnovo
                 if (Convert.ToInt32(lcPos) < lcStr.Length)
                 {
                     lcNxtltr1 = lcStr.Substring(Convert.ToInt32(lcPos), 1);
-                    if (lcVowels.IndexOf(lcNxtltr1) > 0)
+                    if (lcVowels.IndexOf(lcNxtltr1) >= 0)
                     {
                         Enddgh = true;
                     }
-                    if (lcFrontv.IndexOf(lcNxtltr1) > 0)
+                    if (lcFrontv.IndexOf(lcNxtltr1) >= 0)
                     {
                         Endsc = true;
                     }
                 }
-                lcNxt2ltr = "";
-                lcNxt3ltr = "";
+                lcNxt2ltr = " ";
+                lcNxt3ltr = " ";
+                if (Convert.ToInt32(lcPos) + 1 < lcStr.Length)
+                    lcNxt2ltr = lcStr.Substring(Convert.ToInt32(lcPos) + 1, 1);
+                if (Convert.ToInt32(lcPos) + 2 < lcStr.Length)
+                    lcNxt3ltr = lcStr.Substring(Convert.ToInt32(lcPos) + 2, 1);
 
                 switch (lcCurltr)
                 {
@@ -141,7 +145,7 @@ namespace Galnovo
                         }
                     case "C":
                         {
-                            if ((Convert.ToInt32(lcPos) < 2) && (lcLastltr1 != "S") && (Endsc == false))
+                            if ((Convert.ToInt32(lcPos) < 2) || (lcLastltr1 != "S") || (Endsc == false))
                                 if ((Convert.ToInt32(lcPos) > 1) && (lcNxtltr1 == "I") && (lcNxt2ltr == "A"))
                                     lmeta += "X";
                                 else if (Endsc == true)
@@ -150,7 +154,7 @@ namespace Galnovo
                                     lmeta += "K";
                                 else if (lcNxtltr1 == "H")
                                 {
-                                    if ((Convert.ToInt32(lcPos) == 1) && (lcVowels.IndexOf(lcNxt2ltr) == 0))
+                                    if ((Convert.ToInt32(lcPos) == 1) && (lcVowels.IndexOf(lcNxt2ltr) < 0))
                                         lmeta += "K";
                                     else
                                         lmeta += "X";
@@ -163,14 +167,14 @@ namespace Galnovo
                         }
                     case "D":
                         {                                               // ****dge, dgy, dgi = j
-                            if ((lcNxtltr1 == "G") && (lcFrontv.IndexOf(lcNxt2ltr) > 0))
+                            if ((lcNxtltr1 == "G") && (lcFrontv.IndexOf(lcNxt2ltr) >= 0))
                                 lmeta += "J"; else lmeta += "T";
                             break;
                         }
                     case "G":
                         {                                               // ****silent gh
                             ctflag = false; ctfsci = false;
-                            if ((Convert.ToInt32(lcPos) < lcStr.Length) && (lcNxtltr1 == "H") && (lcVowels.IndexOf(lcNxt2ltr) == 0))
+                            if ((Convert.ToInt32(lcPos) < lcStr.Length) && (lcNxtltr1 == "H") && (lcVowels.IndexOf(lcNxt2ltr) < 0))
                                 ctflag = true;
                             if (Convert.ToInt32(lcPos) == lcStr.Length - 4 && lcNxtltr1 == "N"
                                 && lcNxt2ltr == "E" && lcNxt3ltr == "D")
@@ -191,7 +195,7 @@ namespace Galnovo
                     case "H":
                         {                                           // ****keeps H if before a vowel and not after C,G,P,S,T
                             ctflag = false;
-                            if (lcVarsON.IndexOf(lcLastltr1) > 0)
+                            if (lcVarsON.IndexOf(lcLastltr1) >= 0)
                                 ctflag = true;
                             if ((flagAR == true) && (Enddgh == false))
                                 ctflag = true;
@@ -253,7 +257,7 @@ namespace Galnovo
                             if ((Convert.ToInt32(lcPos) > 2) && (lcNxtltr1 == "I")
                                 && ((lcNxt2ltr == "O") || (lcNxt2ltr == "A")))
                                 lmeta += "X";
-                            if (lcNxtltr1 == "H")
+                            else if (lcNxtltr1 == "H")
                                 lmeta += "X";   // Adding X for pronunciation dependency
                             else
                                 lmeta += "S";
@@ -264,6 +268,8 @@ namespace Galnovo
                             if ((Convert.ToInt32(lcPos) > 0) && (lcNxtltr1 == "I")
                                 && ((lcNxt2ltr == "O") || (lcNxt2ltr == "A")))
                                 lmeta += "X";
+                            else
+                                lmeta += "T";
                             break;
                         }
                     case "V":

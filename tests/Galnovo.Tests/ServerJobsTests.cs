@@ -100,6 +100,23 @@ namespace Galnovo.Tests
             Assert.All(Search("Pzqxv"), grid => Assert.Equal(0, grid.Rows.Count));
         }
 
+        [Fact]
+        public void SearchKeysEachLetterBySound()
+        {
+            Put("mprodinf", "compid,sysprd,pname,ppack,mfrid,stock", R(4202, 2, "AGNUS CASTUS", "30 ML", 1, 5), R(4202, 3, "BRAHMI VATI", "60 TAB", 1, 5),
+                R(4202, 4, "LOTION CALAMINE", "100 ML", 1, 5), R(4202, 5, "PARACETAMOL 500", "10 TAB", 1, 5), R(4202, 6, "METRO 400", "10 TAB", 1, 5), R(4202, 7, "MEROPENEM 1G", "1 VIAL", 1, 5),
+                R(4202, 8, "CHLOROQUINE 250", "10 TAB", 1, 5), R(4202, 9, "MAGNESIA SUSP", "170 ML", 1, 5));
+            foreach (var pair in new[] { "Agnu|AGNUS CASTUS", "Brami|BRAHMI VATI", "Loshion|LOTION CALAMINE", "Parasetamol|PARACETAMOL 500", "Mero|MEROPENEM 1G", "Cloroquine|CHLOROQUINE 250", "Magnecia|MAGNESIA SUSP" })
+            {
+                F<TextBox>("txtItemSrch").Text = pair.Split('|')[0];
+                // PrdSearch as the timer's thread runs it, here on the test's thread so that an
+                // exception fails this test and not the whole run.
+                F<Timer>("timerSearchFlg").Enabled = false;
+                TestApp.Call(w, "PrdSearch");
+                Assert.Equal(pair.Split('|')[1], Assert.Single(F<DataGridView>("dgvAll").Rows.Cast<DataGridViewRow>()).Cells["Name"].Value);
+            }
+        }
+
         // ---- Received invoices (JOBS.md 5) ----
         void Tick(DataGridView g, string col, string check, params string[] keys)
         {

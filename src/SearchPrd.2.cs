@@ -502,14 +502,13 @@ namespace Galnovo
                 SqlDataAdapter adapter = new SqlDataAdapter();
                 if (!this.ShowAllInv)
                 {
-                    // Without ShowAllInv only the newest 2000 invoices by invid are read. LIKE '%'
-                    // + id + '%' matches any toid that contains the id, so "12" also matches
-                    // "312". Blank invdt rows are excluded.
-                    adapter = new SqlDataAdapter("select top 2000 invno,invdt,invamt,company.compname as compname ,company.comptown as comptown,invid,minvmst.compid as compid ,toid,prtyid,dwnld from minvmst,company   where  company.compid = minvmst.compid and  toid  like '%' + @dbzid + '%' and invdt <> '' order by invid desc", GlobalClassOledbCon.Sqlcon);
+                    // Without ShowAllInv only the newest 2000 invoices by invid are read. Only
+                    // invoices whose toid is this id are listed. Blank invdt rows are excluded.
+                    adapter = new SqlDataAdapter("select top 2000 invno,invdt,invamt,company.compname as compname ,company.comptown as comptown,invid,minvmst.compid as compid ,toid,prtyid,dwnld from minvmst,company   where  company.compid = minvmst.compid and  toid = @dbzid and invdt <> '' order by invid desc", GlobalClassOledbCon.Sqlcon);
                 }
                 else
                 {
-                    adapter = new SqlDataAdapter("select invno,invdt,invamt,company.compname as compname ,company.comptown as comptown,invid,minvmst.compid as compid ,toid,prtyid,dwnld from minvmst,company   where  company.compid = minvmst.compid and  toid  like '%' + @dbzid + '%' and invdt <> '' order by invid desc", GlobalClassOledbCon.Sqlcon);
+                    adapter = new SqlDataAdapter("select invno,invdt,invamt,company.compname as compname ,company.comptown as comptown,invid,minvmst.compid as compid ,toid,prtyid,dwnld from minvmst,company   where  company.compid = minvmst.compid and  toid = @dbzid and invdt <> '' order by invid desc", GlobalClassOledbCon.Sqlcon);
                 }
                 adapter.SelectCommand.Parameters.AddWithValue("@dbzid", Convert.ToString((object)GlobalClass.GlobalDrgbzrid));
                 this.dtInv = new DataTable();

@@ -57,7 +57,7 @@ namespace Galnovo
             if (GlobalClassOledbCon.GalnovoPath != "" && GlobalClass.IsConnected(GlobalClassOledbCon.GalnovoPath))
             {
                 string qry1;
-                qry1 = "select orderno, orddt, compname,comptown,ordid from mordmast, company where mordmast.compid=company.compid and toid like '%" + GlobalClass.GlobalDrgbzrid + "%'";
+                qry1 = "select orderno, orddt, compname,comptown,ordid from mordmast, company where mordmast.compid=company.compid and toid = '" + GlobalClass.GlobalDrgbzrid + "'";
 
                 dtOrd = GlobalClass.QryToDataTable(qry1, "OrdDispLoc.txt", "OrdDispSrv.csv", "OrdDisp");
 
@@ -327,6 +327,8 @@ namespace Galnovo
             this.Invoke(new MyDelegate(PanelProgVisibleTrue));
             if (dgvInv.Rows.Count == 0)
             {
+                this.Invoke(new MyDelegate(BtnInvDwnEnable));
+                this.Invoke(new MyDelegate(PanelProgVisibleFalse));
                 return;
             }
             DataTable dt1 = new DataTable();
@@ -394,7 +396,7 @@ namespace Galnovo
                 {
                     File.Delete(GlobalClass.ActualPathForCsvFile("InvDwn.txt"));
                 }          
-                string sqry1 = ("select minvmst.invno,minvmst.invdt,minvmst.invamt,company.compname,company.comptown,minvmst.toid,mprodinf.pname,mprodinf.ppack,mmfginf.mfgname, minvtran.batch_no,minvtran.expmnth,minvtran.mrp,minvtran.rate prate,minvtran.rate, minvtran.qty,minvtran.free,minvtran.disrt,minvtran.disamnt,minvtran.vatamt,minvtran.vatrt,minvtran.vaton,minvtran.prdamt,stype from minvmst,minvtran,mprodinf,company, invdwnld,mmfginf where  invdwnld.drgbzrid like '%" + GlobalClass.GlobalDrgbzrid + "%' and minvmst.invid=invdwnld.invid and company.compid= minvmst.compid  and minvtran.invid=minvmst.invid  and mprodinf.compid = minvmst.compid  and mprodinf.sysprd=minvtran.sysprd and mmfginf.compid = minvmst.compid  and mmfginf.mfrid=mprodinf.mfrid group by invno, invdt,invamt,compname,comptown,minvmst.toid,pname,ppack,mfgname,batch_no,expmnth,mrp,rate,qty, free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,slno order by invno,minvtran.slno,vatrt,vaton,mfgname,pname,ppack");
+                string sqry1 = ("select minvmst.invno,minvmst.invdt,minvmst.invamt,company.compname,company.comptown,minvmst.toid,mprodinf.pname,mprodinf.ppack,mmfginf.mfgname, minvtran.batch_no,minvtran.expmnth,minvtran.mrp,minvtran.rate prate,minvtran.rate, minvtran.qty,minvtran.free,minvtran.disrt,minvtran.disamnt,minvtran.vatamt,minvtran.vatrt,minvtran.vaton,minvtran.prdamt,stype from minvmst,minvtran,mprodinf,company, invdwnld,mmfginf where  invdwnld.drgbzrid = '" + GlobalClass.GlobalDrgbzrid + "' and minvmst.invid=invdwnld.invid and company.compid= minvmst.compid  and minvtran.invid=minvmst.invid  and mprodinf.compid = minvmst.compid  and mprodinf.sysprd=minvtran.sysprd and mmfginf.compid = minvmst.compid  and mmfginf.mfrid=mprodinf.mfrid group by invno, invdt,invamt,compname,comptown,minvmst.toid,pname,ppack,mfgname,batch_no,expmnth,mrp,rate,qty, free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,slno order by invno,minvtran.slno,vatrt,vaton,mfgname,pname,ppack");
                 GlobalClass.QryToTxtFileDwnFlder(sqry1, "invoice.csv");                                
                 string sqrynew = "";
                     sqrynew = ("update minvmst set dwnld=1 where invid in (" + AllInvId + ")");
@@ -419,6 +421,8 @@ namespace Galnovo
             this.Invoke(new MyDelegate(PanelProgVisibleTrue));
             if (dgvPda.Rows.Count == 0)
             {
+                this.Invoke(new MyDelegate(BtnPdaInvDwnEnable));
+                this.Invoke(new MyDelegate(PanelProgVisibleFalse));
                 return;
             }
             DataTable dt1 = new DataTable();
@@ -461,9 +465,9 @@ namespace Galnovo
                  {
                      PdafileNm = "ord" + GlobalClass.GlobalDrgbzrid.Substring(GlobalClass.GlobalDrgbzrid.Length - 3, 3) + val.ToString() + ".csv";
                      GlobalClass.DtToTxtFileWithHeader(dt, GlobalClass.ActualPathForDownload(PdafileNm), ",");
+                     string sqrynew = "update mpomst set dwnld=1 where ordid in (" + AllPdaOrdId + ")";
+                     GlobalClass.QueryUpdate(sqrynew);
                  }
-                string sqrynew = "update mpomst set dwnld=1 where ordid in (" + AllPdaOrdId + ")";
-                GlobalClass.QueryUpdate(sqrynew);
             }
             this.Invoke(new MyDelegate(BtnPdaInvDwnEnable));
             this.Invoke(new MyDelegate(PanelProgVisibleFalse));

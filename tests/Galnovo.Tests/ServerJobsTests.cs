@@ -29,7 +29,7 @@ namespace Galnovo.Tests
             GlobalClass.SrchByFile = false;
             GlobalClassOledbCon.CallSqlConnection();
             Sql("delete from company where compid in (4101,4202,4303);delete from mmfginf where compid in (4101,4202,4303);delete from mprodinf where compid in (4101,4202,4303);" +
-                "delete from minvmst where invid between 41000 and 41999 or toid=@p0;delete from minvtran where invid between 41000 and 41999;delete from invdwnld where drgbzrid=@p0;" +
+                "delete from minvmst where invid between 41000 and 41999 or toid=@p0;delete from minvtran where invid between 41000 and 41999;delete from invdwnld where drgbzrid=@p0 or invid between 41000 and 41999;" +
                 "delete from syncprty where dbzrid=@p0;delete from mprtyinf where compid=4101;delete from mpomst where compid=4101;delete from mpotrn where ordid between 41000 and 41999;" +
                 "delete from mordmast where toid=@p0;delete from mordtran where ordid between 41000 and 41999;delete from chatinfo where servid=41 or sendcompid in (4101,4202);" +
                 "delete from service where servid=41;delete from amcusr where amcusrid=41;delete from custsupp where amcusrid=41;delete from logsync where dbzid=@p0;delete from stmtmst where dbzid=@p0", Me);
@@ -126,6 +126,10 @@ namespace Galnovo.Tests
         [Fact]
         public void ReceivedInvoicesTickTwoAndDownload()
         {
+            // an id that holds mine is another party's: its invoices and downloads stay out
+            Put("minvmst", "invid,invno,invdt,invamt,compid,toid,prtyid,stype", R(41006, "X-41", "08/01/2024", 45, 4303, Me + "5", "A1", "S"));
+            Put("minvtran", "invid,slno,sysprd,batch_no,expmnth,mrp,rate,qty,free,vatamt,vatrt,vaton,prdamt", R(41006, 1, 1, "XX41", "04/27", 30, 22.5, 2, 0, 2.25, 5, 1, 45));
+            Put("invdwnld", "invid,drgbzrid", R(41006, Me + "5"));
             Tab("tabItemInv");
             var g = F<DataGridView>("dgvInv");
             Assert.Equal(new[] { "C-42", "C-41", "B-41" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["invno"].Value.ToString()).Where(n => n.EndsWith("41") || n.EndsWith("42")));
@@ -157,6 +161,19 @@ namespace Galnovo.Tests
                 Assert.NotNull(Row(g, "invno", "OLD-1"));
             }
             finally { Sql("delete from minvmst where invid between 38000 and 40000"); }
+        }
+
+        [Fact]
+        public void DownloadWithNothingListedLeavesButtonsUsable()
+        {
+            Sql("delete from minvmst where toid=@p0", Me);
+            Tab("tabItemInv");
+            Click("btnIdwn_Click");
+            Assert.True(F<Control>("btnIdwn").Enabled);
+            Assert.False(F<Control>("panelProg").Visible);
+            Tab("tabItemPda");
+            Click("btnPdaDwn_Click");
+            Assert.True(TestApp.Until(() => F<Control>("btnPdaDwn").Enabled && !F<Control>("panelProg").Visible));
         }
 
         // ---- PDA orders (JOBS.md 6) ----

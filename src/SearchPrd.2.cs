@@ -282,16 +282,21 @@ namespace Galnovo
             }
             else if (this.tabControl2.SelectedTab.Name == "tabItemOrd")
             {
-                // TopLevel must be false before the form is added to the tab's controls, because
-                // WinForms refuses to add a top-level form as a child control.
-                Galnovo.Order.SuplOrdTab tab = new Galnovo.Order.SuplOrdTab
+                // Hosted once; later visits reload its orders.
+                Galnovo.Order.SuplOrdTab tab = this.tabItemOrd.AttachedControl.Controls["SuplOrdTab"] as Galnovo.Order.SuplOrdTab;
+                if (tab == null)
                 {
-                    TopLevel = false,
-                    Visible = true,
-                    FormBorderStyle = FormBorderStyle.None,
-                    Dock = DockStyle.Fill
-                };
-                this.tabItemOrd.AttachedControl.Controls.Add(tab);
+                    // TopLevel must be false before the form is added to the tab's controls, because
+                    // WinForms refuses to add a top-level form as a child control.
+                    tab = new Galnovo.Order.SuplOrdTab
+                    {
+                        TopLevel = false,
+                        Visible = true,
+                        FormBorderStyle = FormBorderStyle.None,
+                        Dock = DockStyle.Fill
+                    };
+                    this.tabItemOrd.AttachedControl.Controls.Add(tab);
+                }
                 tab.CreateOrderDt();
             }
             else if ((this.tabControl2.SelectedTab.Name == "tabchat") || (this.tabControl2.SelectedTab.Name == "tabSupports"))

@@ -74,6 +74,8 @@ namespace Galnovo.Tests
             Assert.Contains(ord.AttachedControl.Controls.Cast<System.Windows.Forms.Control>(), c => c is Galnovo.Order.SuplOrdTab);
             TestApp.Tab(w, "tabStatus");
             Assert.True(TestApp.Until(() => TestApp.Get<System.Windows.Forms.DataGridView>(w, "dgvLogStatus").DataSource != null));
+            TestApp.Tab(w, "tabItemOrd"); // the order screen is hosted once
+            Assert.Single(ord.AttachedControl.Controls.OfType<Galnovo.Order.SuplOrdTab>());
             w.Close();
         }
 

@@ -382,11 +382,22 @@ namespace Galnovo
         private void SyncLog()
         {
             // In SQL Server getdate() - 10 means ten days ago, so log rows older than that are
-            // deleted for every dbzid. Only then are the newest 250 rows for this id read.
-            SqlDataAdapter adapter = new SqlDataAdapter("delete from logsync where updt < getdate() - 10;select top 250 flname,updt,msg from logsync where dbzid=@dbzid order by updt desc", GlobalClassOledbCon.Sqlcon);
+            // deleted for every dbzid. Only then are the newest 250 rows for this id read. This
+            // thread reads on a connection of its own, so it never shares the window's one, and
+            // a failure is shown in the status box.
+            SqlDataAdapter adapter = new SqlDataAdapter("delete from logsync where updt < getdate() - 10;select top 250 flname,updt,msg from logsync where dbzid=@dbzid order by updt desc", new SqlConnection(GlobalClass.DecryptString(GlobalClassOledbCon.activeConString)));
             adapter.SelectCommand.Parameters.AddWithValue("@dbzid", Convert.ToString((object)GlobalClass.GlobalDrgbzrid));
             this.dtlog = new DataTable();
-            adapter.Fill(this.dtlog);
+            try
+            {
+                adapter.Fill(this.dtlog);
+            }
+            catch (Exception ex)
+            {
+                GlobalClass.GlobalChkMsg = ex.Message;
+                this.Invoke(new MyDelegate(this.StatusMsg));
+                return;
+            }
             // dtlog is assigned before the Invoke, so SetLogGridData on the UI thread binds the
             // finished table.
             this.Invoke(new MyDelegate(this.SetLogGridData));

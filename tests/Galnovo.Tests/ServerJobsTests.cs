@@ -372,6 +372,21 @@ namespace Galnovo.Tests
             Assert.Equal(new[] { "old call", "call me" }, msgs());
         }
 
+        [Fact]
+        public void StatusLogWithServerDownShowsTheError()
+        {
+            var con = GlobalClassOledbCon.Sqlcon; var conString = GlobalClassOledbCon.activeConString;
+            GlobalClassOledbCon.activeConString = GlobalClass.EncryptString("Data Source=127.0.0.1,1;User ID=sa;Password=x;Connect Timeout=3");
+            GlobalClassOledbCon.Sqlcon = new SqlConnection(GlobalClass.DecryptString(GlobalClassOledbCon.activeConString));
+            try
+            {
+                // SyncLog as the tab's thread runs it, here on the test's thread (see above).
+                TestApp.Call(w, "SyncLog");
+                Assert.NotEqual("", F<TextBox>("txtCheckStatus").Text);
+            }
+            finally { GlobalClassOledbCon.Sqlcon = con; GlobalClassOledbCon.activeConString = conString; }
+        }
+
         // ---- Orders (JOBS.md 15) ----
         Order.SuplOrdTab OrderTab()
         {

@@ -162,7 +162,7 @@ namespace Galnovo
 
             if (GlobalClass.IsConnected(GlobalClassOledbCon.GalnovoPath))
             {
-                SqlDataAdapter sda = new SqlDataAdapter("select compname as Company,comptown as Town,drgbzrid as ID,amcusr.usrname as Name,CONVERT(nvarchar(10),company.amcdate,103) AmcDate from company,amcusr where amcusr.amcusrid = company.amcusrid and company.amcdate >=@fromdate and company.amcdate <=@todate", GlobalClassOledbCon.Sqlcon);
+                SqlDataAdapter sda = new SqlDataAdapter("select compname as Company,comptown as Town,drgbzrid as ID,amcusr.usrname as Name,CONVERT(nvarchar(10),company.amcdate,103) AmcDate from company,amcusr where amcusr.amcusrid = company.amcusrid and company.amcdate >=@fromdate and company.amcdate < dateadd(day,1,@todate)", GlobalClassOledbCon.Sqlcon);
                 sda.SelectCommand.Parameters.AddWithValue("@fromdate", GlobalClass.DMY_To_YMD(MskFDtAmc.Text));
                 sda.SelectCommand.Parameters.AddWithValue("@todate", GlobalClass.DMY_To_YMD(MskTDtAmc.Text));
                 DataTable dt = new DataTable();
@@ -277,7 +277,7 @@ namespace Galnovo
                 }
                 TimeSpan ts = DateTime.Now - logtime;
                 int time = (int)ts.TotalHours;
-                if (time > 2 && dgvCheckCust.Rows[i].Cells["custstus"].Value.ToString() == "1")
+                if (time >= 2 && dgvCheckCust.Rows[i].Cells["custstus"].Value.ToString() == "1")
                 {
                     dgvCheckCust.Rows[i].DefaultCellStyle.BackColor = Color.DeepPink;
                 }
@@ -294,7 +294,7 @@ namespace Galnovo
                 {
                     dgvCheckCust.Rows[i].DefaultCellStyle.BackColor = Color.ForestGreen; ;
                 }
-                else if (tottime > 2 && dgvCheckCust.Rows[i].Cells["custstus"].Value.ToString() == "0")
+                else if (tottime >= 2 && dgvCheckCust.Rows[i].Cells["custstus"].Value.ToString() == "0")
                 {
                     dgvCheckCust.Rows[i].DefaultCellStyle.BackColor = Color.GreenYellow;
                 }
@@ -373,6 +373,7 @@ namespace Galnovo
                 {
                     if (dt.Rows[0]["usrpwd"].ToString() == txtAmcUsrPwd.Text.Trim())
                     {
+                        GlobalClass.SupportUser= dt.Rows[0]["usrname"].ToString();
                         lblUsrName.Visible = false;
                         lblUsrPwd.Visible = false;
                         cmbAmcUsr.Visible = false;

@@ -319,7 +319,6 @@ namespace Galnovo.Tests
             Assert.Equal(41, row[0]);
             Assert.Equal(DateTime.Today, ((DateTime)row[1]).Date);
             Click("panelAmcBottom_DoubleClick");
-            F<DevComponents.Editors.DateTimeAdv.DateTimeInput>("MskTDtAmc").Value = DateTime.Today.AddDays(1);
             Click("btnAmcFind_Click");
             Assert.Equal("asha-admin", Row(F<DataGridView>("dgvAmcFind"), "ID", Bharat).Cells["Name"].Value);
         }

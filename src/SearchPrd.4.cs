@@ -655,7 +655,7 @@ namespace Galnovo
                     // The message is prefixed with the company name and town and a line break, for
                     // example "Name, Town,\nHello".
                     string strMessage = GlobalClass.GlobalCompname + ", " + GlobalClass.GlobalComptown + ",\n" + txtSms.Text;
-                    GlobalClass.readHtmlPage(GlobalClass.SmsLinkUrl, strMessage, MobNo, GlobalClass.SenderId);
+                    GlobalClass.readHtmlPage(GlobalClass.SmsLinkUrl, Uri.EscapeDataString(strMessage), MobNo, GlobalClass.SenderId);
                     txtSms.Text = "";
                     txtSmsNo.Text = "";
  
@@ -705,21 +705,21 @@ namespace Galnovo
                 // 10 characters.
                 if (GlobalClass.OwnSmsLink1 != "" && txtSmsNo.Text.Trim() != "" && txtSmsNo.Text.Trim().Length == 10 && txtSms.Text.Trim() != "" && txtSms.Text.Trim().Length <= 150)
                 {
-                    // The URL is the three decrypted parts with the number and text placed between
-                    // them. With parts P1, P2, P3, number 9876543210 and text Hi, the result is P1
-                    // + 9876543210 + P2 + Hi + P3.
-                    string smslnk = GlobalClass.OwnSmsLink1 + txtSmsNo.Text.Trim() + GlobalClass.OwnSmsLink2 + txtSms.Text.Trim() + GlobalClass.OwnSmsLink3;
+                    // The URL is the three decrypted parts with the number and the URL-encoded text
+                    // placed between them. With parts P1, P2, P3, number 9876543210 and text Hi, the
+                    // result is P1 + 9876543210 + P2 + Hi + P3.
+                    string smslnk = GlobalClass.OwnSmsLink1 + txtSmsNo.Text.Trim() + GlobalClass.OwnSmsLink2 + Uri.EscapeDataString(txtSms.Text.Trim()) + GlobalClass.OwnSmsLink3;
                     GlobalClass.OwnLinkHtmlPageRead(smslnk);
 
+                    // The history row is written only for a message that was sent. It takes
+                    // GlobalBrID as its Compid, and the text has no company prefix.
+                    string insertOwnLink = "insert into SmsData (Compid,SendData,senddate,sendMobNo)" +
+                          "values('" + GlobalClass.GlobalBrID.ToString() + "','" + SqlEsc(txtSms.Text.Trim())
+                              + "',(datetime('now','localtime')),'" + SqlEsc(txtSmsNo.Text.Trim()) + "');";
+                    Finisar.SQLite.SQLiteCommand cmdInsOwnLink = new Finisar.SQLite.SQLiteCommand(insertOwnLink, SqLitecon);
+                    cmdInsOwnLink.ExecuteNonQuery();
+                    txtSms.Text = ""; txtSmsNo.Text = "";
                 }
-                // This history row is written whether or not the send condition above held. It
-                // takes GlobalBrID as its Compid, and the text has no company prefix.
-                string insertOwnLink = "insert into SmsData (Compid,SendData,senddate,sendMobNo)" +
-                      "values('" + GlobalClass.GlobalBrID.ToString() + "','" + SqlEsc(txtSms.Text.Trim())
-                          + "',(datetime('now','localtime')),'" + SqlEsc(txtSmsNo.Text.Trim()) + "');";
-                Finisar.SQLite.SQLiteCommand cmdInsOwnLink = new Finisar.SQLite.SQLiteCommand(insertOwnLink, SqLitecon);
-                cmdInsOwnLink.ExecuteNonQuery();
-                txtSms.Text = ""; txtSmsNo.Text = "";
                 #endregion
             }
         }  

@@ -201,11 +201,11 @@ namespace Galnovo.Tests
             var w = Me();
             ProviderLink(5);
             int before = Files("sms").Length;
-            Send(w, "9876543210", "Stock arrived");
+            Send(w, "9876543210", "Stock arrived & billed #7");
             Assert.Equal(before + 1, Files("sms").Length);
-            Assert.Equal("number: 9876543210\ntext: Kiran Medicals, Wardha,\\nStock arrived", string.Join("\n", File.ReadAllLines(Files("sms").Last()).Take(2)));
+            Assert.Equal("number: 9876543210\ntext: Kiran Medicals, Wardha,\\nStock arrived & billed #7", string.Join("\n", File.ReadAllLines(Files("sms").Last()).Take(2)));
             Assert.Equal("", C(w, "txtSmsNo").Text);
-            Assert.Equal(new[] { "9876543210|Kiran Medicals, Wardha,\nStock arrived" }, Rows(History(w), "sendMobNo", "senddata"));
+            Assert.Equal(new[] { "9876543210|Kiran Medicals, Wardha,\nStock arrived & billed #7" }, Rows(History(w), "sendMobNo", "senddata"));
             w.Close();
         }
 
@@ -243,18 +243,18 @@ namespace Galnovo.Tests
                 Assert.True(GlobalClassOledbCon.OwnSmsLink);
                 int before = Files("sms").Length;
                 Send(w, "9811111111", "Order ready");
-                Send(w, "9822222222", "Payment due");
+                Send(w, "9822222222", "Payment due & overdue");
                 Send(w, "98333", "Too short");
                 Send(w, "9844444444", new string('x', 151));
                 var sent = Files("sms").Skip(before).Select(File.ReadAllText).ToArray();
                 Assert.Equal(2, sent.Length);
                 Assert.Contains("url: http://sms.example/own?mobile=9811111111&message=Order%20ready&key=k1", sent[0]);
-                Assert.Contains("number: 9822222222", sent[1]);
-                // the history keeps every try, sent or not (as the code says)
+                Assert.Contains("number: 9822222222\ntext: Payment due & overdue", sent[1]);
+                // the history keeps only what was sent
                 var hist = History(w);
-                Assert.Equal(4, hist.Rows.Count);
+                Assert.Equal(2, hist.Rows.Count);
                 C(w, "txtSmsHistSrch").Text = "98222";
-                Assert.Equal(new[] { "9822222222|Payment due" }, Rows(hist, "sendMobNo", "senddata"));
+                Assert.Equal(new[] { "9822222222|Payment due & overdue" }, Rows(hist, "sendMobNo", "senddata"));
                 C(w, "txtSmsHistSrch").Text = "ready";
                 Assert.Equal(new[] { "9811111111|Order ready" }, Rows(hist, "sendMobNo", "senddata"));
             }

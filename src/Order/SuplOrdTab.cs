@@ -96,7 +96,7 @@ namespace Galnovo.Order
         /// </summary>
         public void CreateOrderDt()
         {
-            SqlDataAdapter adapter = new SqlDataAdapter("select company.compname,company.comptown,mordmast.orderno as ordno,convert(varchar(10),mordmast.orddt,103) as orddt,mordtran.prdname,mordtran.prdpack,mordtran.qty,mordtran.free as Free,'' as Sprdname,'' as Sprdpack,mordtran.sysprd as syprd,company.drgbzrid as dbzrid,mordmast.toid from mordmast,mordtran,company where mordmast.ordid=mordtran.ordid and mordmast.compid=company.compid and mordmast.toid like '%' + @dbzid + '%' order by mordmast.ordid desc,mordtran.slno", GlobalClassOledbCon.Sqlcon);
+            SqlDataAdapter adapter = new SqlDataAdapter("select company.compname,company.comptown,mordmast.orderno as ordno,convert(varchar(10),mordmast.orddt,103) as orddt,mordtran.prdname,mordtran.prdpack,mordtran.qty,mordtran.free as Free,'' as Sprdname,'' as Sprdpack,mordtran.sysprd as syprd,company.drgbzrid as dbzrid,mordmast.toid from mordmast,mordtran,company where mordmast.ordid=mordtran.ordid and mordmast.compid=company.compid and mordmast.toid = @dbzid order by mordmast.ordid desc,mordtran.slno", GlobalClassOledbCon.Sqlcon);
             adapter.SelectCommand.Parameters.AddWithValue("@dbzid", GlobalClass.GlobalDrgbzrid);
             GlobalClass.DtOrdGlobal = new DataTable();
             adapter.Fill(GlobalClass.DtOrdGlobal);

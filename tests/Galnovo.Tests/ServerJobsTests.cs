@@ -31,7 +31,7 @@ namespace Galnovo.Tests
             Sql("delete from company where compid in (4101,4202,4303);delete from mmfginf where compid in (4101,4202,4303);delete from mprodinf where compid in (4101,4202,4303);" +
                 "delete from minvmst where invid between 41000 and 41999 or toid=@p0;delete from minvtran where invid between 41000 and 41999;delete from invdwnld where drgbzrid=@p0 or invid between 41000 and 41999;" +
                 "delete from syncprty where dbzrid=@p0;delete from mprtyinf where compid=4101;delete from mpomst where compid=4101;delete from mpotrn where ordid between 41000 and 41999;" +
-                "delete from mordmast where toid=@p0;delete from mordtran where ordid between 41000 and 41999;delete from chatinfo where servid=41 or sendcompid in (4101,4202);" +
+                "delete from mordmast where toid=@p0 or ordid between 41000 and 41999;delete from mordtran where ordid between 41000 and 41999;delete from chatinfo where servid=41 or sendcompid in (4101,4202);" +
                 "delete from service where servid=41;delete from amcusr where amcusrid=41;delete from custsupp where amcusrid=41;delete from logsync where dbzid=@p0;delete from stmtmst where dbzid=@p0", Me);
             Put("company", "compid,compname,comptown,mobile,drgbzrid,prgupd,dwnfile", R(4101, "Asha Medicals", "Pune", "9800004101", Me, "Y", "N"),
                 R(4202, "Bharat Pharma", "Pune", "9800004202", Bharat, "Y", "Y"), R(4303, "Chetan Distributors", "Nashik", "9800004303", "GN0000004303", "N", "N"));
@@ -408,9 +408,13 @@ namespace Galnovo.Tests
         {
             var daily = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "DailyOrder"));
             var before = daily.GetFiles().Select(f => f.Name).ToList();
+            // an id that holds mine is another party's: its orders stay out
+            Sql("insert into mordmast(ordid,orderno,orddt,compid,dbzrid,toid,ordamt) values(41002,'OR-42',getdate(),4202,@p0,@p1,90)", Bharat, Me + "5");
+            Put("mordtran", "ordid,slno,sysprd,prdname,prdpack,qty,free", R(41002, 1, 1, "PHENOL LIQUID", "100 ML", 3, 0));
             var tab = OrderTab();
             var row = Row(TestApp.Get<DataGridView>(tab, "dgvOrdParty"), "ordno", "OR-41");
             Assert.Equal("Bharat Pharma", row.Cells["compname"].Value);
+            Assert.DoesNotContain(TestApp.Get<DataGridView>(tab, "dgvOrdParty").Rows.Cast<DataGridViewRow>(), r => "OR-42".Equals(r.Cells["ordno"].Value));
             var match = ChooseParty(tab, row);
             Assert.Equal("PHENYL", match.dgvOrdMatch.Rows[1].Cells["prdname"].Value);
             TestApp.Call(tab, "btnOrdPrint_Click", null, EventArgs.Empty);

@@ -25,17 +25,26 @@ namespace Galnovo
 
             if (GlobalClass.IsConnected("http://conhost.example"))
             {
-                WebRequest request = WebRequest.Create(UrlPath);
-                using (WebResponse response = request.GetResponse())
+                // A failed download leaves con empty, as when the host is unreachable, so the
+                // start goes on offline and CallSqlConnection tries again later.
+                try
                 {
-                    using (System.IO.Stream stream2 = response.GetResponseStream())
+                    WebRequest request = WebRequest.Create(UrlPath);
+                    using (WebResponse response = request.GetResponse())
                     {
-                        using (StreamReader sr = new StreamReader(stream2))
+                        using (System.IO.Stream stream2 = response.GetResponseStream())
                         {
-                            string conp = sr.ReadToEnd();
-                            con = conp.ToString();
+                            using (StreamReader sr = new StreamReader(stream2))
+                            {
+                                string conp = sr.ReadToEnd();
+                                con = conp.ToString();
+                            }
                         }
                     }
+                }
+                catch (Exception)
+                {
+                    con = "";
                 }
             }
             return con;

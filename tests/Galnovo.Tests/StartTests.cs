@@ -54,6 +54,50 @@ namespace Galnovo.Tests
         }
 
         [Fact]
+        public void ConnectionFileFailingLeavesTabsOfflineAndIsTriedAgain()
+        {
+            // A con host that answers its probe but fails con.txt, reached as the program's proxy.
+            var host = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            host.Start();
+            new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                        using (var c = host.AcceptTcpClient())
+                        {
+                            var r = new StreamReader(c.GetStream());
+                            string first = r.ReadLine();
+                            while (!string.IsNullOrEmpty(r.ReadLine())) { }
+                            var answer = System.Text.Encoding.ASCII.GetBytes((first.Contains("con.txt") ? "HTTP/1.1 500 Error" : "HTTP/1.1 200 OK") + "\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                            c.GetStream().Write(answer, 0, answer.Length);
+                        }
+                }
+                catch (System.Exception) { } // the host stopped
+            }) { IsBackground = true }.Start();
+            var w = TestApp.Window();
+            var proxy = System.Net.WebRequest.DefaultWebProxy;
+            string con = GlobalClassOledbCon.activeConString;
+            try
+            {
+                System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("127.0.0.1", ((System.Net.IPEndPoint)host.LocalEndpoint).Port);
+                GlobalClassOledbCon.activeConString = "";
+                TestApp.Tab(w, "tabItemContactUs");
+                Assert.Equal("", GlobalClassOledbCon.activeConString);
+                System.Net.WebRequest.DefaultWebProxy = proxy;
+                TestApp.Tab(w, "tabAwacs");
+                Assert.Equal(con, GlobalClassOledbCon.activeConString);
+            }
+            finally
+            {
+                System.Net.WebRequest.DefaultWebProxy = proxy;
+                if (GlobalClassOledbCon.activeConString == "") GlobalClassOledbCon.CallSqlConnection();
+                host.Stop();
+                w.Close();
+            }
+        }
+
+        [Fact]
         public void SelectingTabsRunsTheirLoaders()
         {
             TestApp.Exec("delete from company");

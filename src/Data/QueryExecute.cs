@@ -33,9 +33,9 @@ namespace Galnovo.Data
         }
 
         /// <summary>
-        /// Empties TableName first. The command builder derives its write commands from the
-        /// ten-column select. TableName is concatenated into the SQL, so it must be a plain table
-        /// name.
+        /// Empties TableName first, then adds the rows of CsvFile, whose header line names the ten
+        /// fields. The command builder derives its write commands from the ten-column select.
+        /// TableName is concatenated into the SQL, so it must be a plain table name.
         /// </summary>
         private void PrdPosCsvToTable( string CsvFile,string TableName)
         {
@@ -51,6 +51,18 @@ namespace Galnovo.Data
             da.Fill(ds);
             da = new SQLiteDataAdapter("select retrate,prdname,saldis,batchno,barcode,batchid,sysprd,brnid,acyear,Id from  " + TableName, con);
             SQLiteCommandBuilder cd = new SQLiteCommandBuilder(da);
+            // The delete returns no rows, so the select gives ds its table.
+            da.Fill(ds);
+            dt = GlobalClass.CSVFileToDt(CsvFile);
+            foreach (DataRow dr in dt.Rows)
+            {
+                DataRow row = ds.Tables[0].NewRow();
+                foreach (string fld in sdata)
+                {
+                    row[fld] = dr[fld];
+                }
+                ds.Tables[0].Rows.Add(row);
+            }
             da.Update(ds.Tables[0]);
 
         }
@@ -109,7 +121,7 @@ namespace Galnovo.Data
                 DatagridviewName.Rows.Clear();
                 DatagridviewName.Columns.Clear();
 
-                for (int k = 0; k < dt.Columns.Count - 1; k++)
+                for (int k = 0; k < dt.Columns.Count; k++)
                 {
                     DatagridviewName.Columns.Add(dt.Columns[k].ToString(), dt.Columns[k].ToString());
                 }
@@ -118,12 +130,12 @@ namespace Galnovo.Data
 
                 for (int j = 0; j < StartingRowIndex; j++)
                 {
-                    dgv1.Rows[j].Visible = false;
+                    DatagridviewName.Rows[j].Visible = false;
                 }
 
                 for (int i = StartingRowIndex; i < dt.Rows.Count; i++)
                 {
-                    for (int j = 0; j < dt.Columns.Count - 1; j++)
+                    for (int j = 0; j < dt.Columns.Count; j++)
                     {
                         DatagridviewName.Rows[i].Cells[j].Value = dt.Rows[i].ItemArray[j].ToString();
                     }
@@ -150,6 +162,7 @@ namespace Galnovo.Data
 
                 LineNumberStrings[j] = tr.ReadLine();
             }
+            tr.Close();
 
             // If the file is empty, element 0 is null and ToString throws.
             return LineNumberStrings[0].ToString();

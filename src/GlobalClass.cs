@@ -261,6 +261,7 @@ namespace Galnovo
             psi.WindowStyle = ProcessWindowStyle.Hidden;
             Process p = Process.Start(psi);
             p.WaitForExit();
+            p.Dispose();
         }
 
         public static void QueryUpdate(string QueryText)
@@ -954,7 +955,7 @@ namespace Galnovo
                 }
                 else
                 {
-                    Header = Header + "," + dt.Columns[i3].ColumnName.ToString();
+                    Header = Header + Delimnator + dt.Columns[i3].ColumnName.ToString();
                 }                        
             }
             sw1.WriteLine(Header);

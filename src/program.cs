@@ -139,6 +139,7 @@ namespace Galnovo
             psi.WindowStyle = ProcessWindowStyle.Hidden;
             var _process = Process.Start(psi);
             _process.WaitForExit();
+            _process.Dispose();
         }
 
 

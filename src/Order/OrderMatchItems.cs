@@ -277,9 +277,9 @@ namespace Galnovo.Order
             if (dgvOrdMatch.CurrentCell == dgvOrdMatch.CurrentRow.Cells["Sprdname"])
             {
                 dgvOrdSelectPrd.Visible = true;
-                // Assumes a 42-pixel top offset and 22 pixels per row, so row 3 places the pop-up
-                // at y = 42 + 3 * 22 = 108.
-                int gridLoc = (42 + Convert.ToInt32(dgvOrdMatch.CurrentRow.Index * 22));
+                // Just below the line as the grid shows it now (scrolled or not); near the bottom it
+                // is raised so that all of it stays inside the panel.
+                int gridLoc = Math.Min(dgvOrdMatch.GetCellDisplayRectangle(dgvOrdMatch.CurrentCell.ColumnIndex, dgvOrdMatch.CurrentRow.Index, false).Bottom, panelOrderGrid.Height - dgvOrdSelectPrd.Height);
                 // x = 800 is the Sprdname column on a wide screen; a narrower grid keeps it inside.
                 dgvOrdSelectPrd.Location = new Point(Math.Min(800, panelOrderGrid.Width - dgvOrdSelectPrd.Width), gridLoc);
             }

@@ -395,11 +395,11 @@ namespace Galnovo.Tests
             return F<TabItem>("tabItemOrd").AttachedControl.Controls.OfType<Order.SuplOrdTab>().Single();
         }
 
-        static Order.OrderMatchItems ChooseParty(Order.SuplOrdTab tab, DataGridViewRow row)
+        static Order.OrderMatchItems ChooseParty(Order.SuplOrdTab tab, DataGridViewRow row, int lines = 2)
         {
             TestApp.Call(tab, "dgvOrdParty_CellClick", null, new DataGridViewCellEventArgs(0, row.Index));
             var match = TestApp.Get<Control>(tab, "panelOrdItems").Controls.OfType<Order.OrderMatchItems>().Single();
-            Assert.True(TestApp.Until(() => match.dgvOrdMatch.Rows.Count == 2));
+            Assert.True(TestApp.Until(() => match.dgvOrdMatch.Rows.Count == lines));
             return match;
         }
 
@@ -438,8 +438,9 @@ namespace Galnovo.Tests
         {
             Put("mmfginf", "compid,mfrid,mfgname", R(4101, 1, "Cipla"));
             Put("mprodinf", "compid,sysprd,pname,ppack,mfrid,stock", R(4101, 1, "PHENYL CONC", "5 L", 1, 3), R(4101, 2, "ZINC SYRUP", "100 ML", 1, 0));
+            Put("mordtran", "ordid,slno,sysprd,prdname,prdpack,qty,free", Enumerable.Range(3, 38).Select(i => R(41001, i, i, "LINE " + i, "10 TAB", 1, 0)).ToArray());
             var tab = OrderTab();
-            var match = ChooseParty(tab, Row(TestApp.Get<DataGridView>(tab, "dgvOrdParty"), "ordno", "OR-41"));
+            var match = ChooseParty(tab, Row(TestApp.Get<DataGridView>(tab, "dgvOrdParty"), "ordno", "OR-41"), 40);
             var popup = TestApp.Get<DataGridView>(match, "dgvOrdSelectPrd");
             match.dgvOrdMatch.CurrentCell = match.dgvOrdMatch.Rows[1].Cells["Sprdname"];
             Assert.True(popup.Visible);
@@ -448,6 +449,8 @@ namespace Galnovo.Tests
             TestApp.Call(match, "dgvOrdSelectPrd_CellClick", null, new DataGridViewCellEventArgs(0, 0));
             Assert.Equal("PHENYL CONC|5 L", match.dgvOrdMatch.Rows[1].Cells["Sprdname"].Value + "|" + match.dgvOrdMatch.Rows[1].Cells["Sprdpack"].Value);
             Assert.False(popup.Visible);
+            match.dgvOrdMatch.CurrentCell = match.dgvOrdMatch.Rows[39].Cells["Sprdname"]; // the last line, after the grid scrolls
+            Assert.InRange(popup.Bottom, popup.Height, popup.Parent.ClientSize.Height);
         }
     }
 }

@@ -323,6 +323,9 @@ namespace Galnovo.DwnInv
                 // This starts false for each file. T and F rows that come before any newly
                 // inserted header in the file are skipped.
                 bool insTr = false;
+                // Set by the first H record. A CSV without one, such as the exported invoice.csv,
+                // is no bill file and is left in place.
+                bool billFile = false;
                 while ((strdata = str.ReadLine()) != null)
                 {
                     // A fresh table for each line makes Rows.Count reflect only this header's
@@ -333,6 +336,7 @@ namespace Galnovo.DwnInv
                     {
                         if (retValue[0].ToString() == "H")
                         {
+                            billFile = true;
                             var invno = retValue[2].ToString();
                             var invdt = "";
                             // The date arrives as ddMMyyyy and is stored as yyyy-MM-dd, so
@@ -398,9 +402,10 @@ namespace Galnovo.DwnInv
                     }
                 }
                 str.Close();
-                // The CSV is deleted after import, so pressing Update again does not read it a
+                // A bill CSV is deleted after import, so pressing Update again does not read it a
                 // second time.
-                File.Delete(GlobalClass.ActualPathForDownload(file.Name.ToString()));
+                if (billFile)
+                    File.Delete(GlobalClass.ActualPathForDownload(file.Name.ToString()));
             }
         }
 

@@ -12,6 +12,12 @@ namespace Galnovo.DwnInv
     {
         Finisar.SQLite.SQLiteConnection SqLitecon = GlobalClassSqliteCon.SqliteConStrLoc(GlobalClass.ActualPathForApp(@"Data\dbz.qb"));
         SqlConnection sqlcon = GlobalClassOledbCon.Sqlcon;
+        // The polling and Show All threads read on a connection of their own, one thread at a time,
+        // so they share neither the main window's connection nor dtmsg.
+        SqlConnection msgcon = new SqlConnection(GlobalClass.DecryptString(GlobalClassOledbCon.activeConString));
+        readonly object msgLock = new object();
+        // The last message shown by polling; each poll fetches this chat's messages after it.
+        int LastChatId = 0;
         string RcvCompName = "";
         string SendCompId = "0";
         string RcvCompId = "0";
@@ -41,6 +47,10 @@ namespace Galnovo.DwnInv
             {
                 SqLitecon.Open();
             }
+            if (sqlcon.State.ToString() == "Open")
+            {
+                LastChatId = Convert.ToInt32(new SqlCommand("select isnull(max(chatid),0) from chatinfo", sqlcon).ExecuteScalar());
+            }
         }
 
         private void txtSndMsg_KeyPress(object sender, KeyPressEventArgs e)
@@ -56,14 +66,21 @@ namespace Galnovo.DwnInv
             {
                 if (e.KeyChar == (char)13)
                 {
-                    SendMsg();
-                    txtSndMsg.Text = "";
-                    System.Windows.Forms.SendKeys.Send("{backspace}");
+                    // A message that was not sent stays in the box.
+                    if (SendMsg())
+                    {
+                        txtSndMsg.Text = "";
+                        System.Windows.Forms.SendKeys.Send("{backspace}");
+                    }
+                    else
+                    {
+                        e.Handled = true;
+                    }
                 }
             }
         }
 
-        private void SendMsg()
+        private bool SendMsg()
         {
             string msg = GlobalClass.GlobalCompname + " :- " + txtSndMsg.Text.Trim();
 
@@ -78,9 +95,11 @@ namespace Galnovo.DwnInv
                     cmdmsg.Parameters.AddWithValue("@rcvcompid", RcvCompId);
                     cmdmsg.Parameters.AddWithValue("@msg", msg);
                     cmdmsg.ExecuteNonQuery();
+                    return true;
                 }
                 catch { }
             }
+            return false;
         }
 
         private delegate void MyDelegate();
@@ -88,18 +107,26 @@ namespace Galnovo.DwnInv
         {
             if (RcvCompId == "" || SendCompId == "")
             { }
-            else if (sqlcon.State.ToString() == "Open")
+            // A tick that finds the previous poll or Show All still running is skipped; the next
+            // poll fetches what arrived meanwhile.
+            else if (sqlcon.State.ToString() == "Open" && Monitor.TryEnter(msgLock))
             {
                 try
                 {
-                    SqlDataAdapter da = new SqlDataAdapter("select top 1  msg,CONVERT(varchar(15),CAST(GETDATE() AS TIME),100) as Time   from chatinfo where rcvcompid in ( @rcvcompid,@sendcompid ) and sendtime >  DATEADD( SECOND, -1, GetDate())  order by sendtime desc", sqlcon);
+                    SqlDataAdapter da = new SqlDataAdapter("select msg,CONVERT(varchar(15),CAST(sendtime AS TIME),100) as Time,chatid   from chatinfo where ((sendcompid = @sendcompid and rcvcompid = @rcvcompid) or (sendcompid = @rcvcompid and rcvcompid = @sendcompid)) and chatid > @chatid  order by chatid", msgcon);
                     da.SelectCommand.Parameters.AddWithValue("@rcvcompid", RcvCompId);
                     da.SelectCommand.Parameters.AddWithValue("@sendcompid", SendCompId);
+                    da.SelectCommand.Parameters.AddWithValue("@chatid", LastChatId);
                     dtmsg = new DataTable();
                     da.Fill(dtmsg);
+                    if (dtmsg.Rows.Count > 0)
+                    {
+                        LastChatId = Convert.ToInt32(dtmsg.Rows[dtmsg.Rows.Count - 1]["chatid"]);
+                    }
                 }
                 catch { }
                 this.Invoke(new MyDelegate(DispMsgGrid));
+                Monitor.Exit(msgLock);
             }
         }
 
@@ -141,12 +168,19 @@ namespace Galnovo.DwnInv
             { }
             else
             {
-                SqlDataAdapter da = new SqlDataAdapter("select msg,CONVERT(varchar(15),CAST(GETDATE() AS TIME),100) as Time   from chatinfo where rcvcompid in ( @rcvcompid,@sendcompid ) and sendtime > convert(nvarchar(10),getdate(),102)   order by sendtime", sqlcon);
-                da.SelectCommand.Parameters.AddWithValue("@rcvcompid", RcvCompId);
-                da.SelectCommand.Parameters.AddWithValue("@sendcompid", SendCompId);
-                dtmsg = new DataTable();
-                da.Fill(dtmsg);
-                this.Invoke(new MyDelegate(DispMsgGrid));
+                lock (msgLock)
+                {
+                    try
+                    {
+                        SqlDataAdapter da = new SqlDataAdapter("select msg,CONVERT(varchar(15),CAST(sendtime AS TIME),100) as Time   from chatinfo where ((sendcompid = @sendcompid and rcvcompid = @rcvcompid) or (sendcompid = @rcvcompid and rcvcompid = @sendcompid)) and sendtime > convert(nvarchar(10),getdate(),102)   order by sendtime", msgcon);
+                        da.SelectCommand.Parameters.AddWithValue("@rcvcompid", RcvCompId);
+                        da.SelectCommand.Parameters.AddWithValue("@sendcompid", SendCompId);
+                        dtmsg = new DataTable();
+                        da.Fill(dtmsg);
+                    }
+                    catch { }
+                    this.Invoke(new MyDelegate(DispMsgGrid));
+                }
             }
         }
 

@@ -31,7 +31,7 @@ namespace Galnovo.Tests
             Sql("delete from company where compid in (4101,4202,4303);delete from mmfginf where compid in (4101,4202,4303);delete from mprodinf where compid in (4101,4202,4303);" +
                 "delete from minvmst where invid between 41000 and 41999 or toid=@p0;delete from minvtran where invid between 41000 and 41999;delete from invdwnld where drgbzrid=@p0 or invid between 41000 and 41999;" +
                 "delete from syncprty where dbzrid=@p0;delete from mprtyinf where compid=4101;delete from mpomst where compid=4101;delete from mpotrn where ordid between 41000 and 41999;" +
-                "delete from mordmast where toid=@p0 or ordid between 41000 and 41999;delete from mordtran where ordid between 41000 and 41999;delete from chatinfo where servid=41 or sendcompid in (4101,4202);" +
+                "delete from mordmast where toid=@p0 or ordid between 41000 and 41999;delete from mordtran where ordid between 41000 and 41999;delete from chatinfo where servid=41 or sendcompid in (4101,4202,4303);" +
                 "delete from service where servid=41;delete from amcusr where amcusrid=41;delete from custsupp where amcusrid=41;delete from logsync where dbzid=@p0;delete from stmtmst where dbzid=@p0", Me);
             Put("company", "compid,compname,comptown,mobile,drgbzrid,prgupd,dwnfile", R(4101, "Asha Medicals", "Pune", "9800004101", Me, "Y", "N"),
                 R(4202, "Bharat Pharma", "Pune", "9800004202", Bharat, "Y", "Y"), R(4303, "Chetan Distributors", "Nashik", "9800004303", "GN0000004303", "N", "N"));
@@ -268,24 +268,46 @@ namespace Galnovo.Tests
         public void ChatSendsReceivesShowsAllAndClears()
         {
             TestApp.Exec("delete from allcomp");
+            Sql("insert into chatinfo(sendcompid,rcvcompid,msg,sendtime,msgstatus) values(4202,4101,'Bharat Pharma :- at midnight',dateadd(second,1,convert(nvarchar(10),getdate(),102)),1)");
             Tab("tabchat");
             var tv = F<TreeView>("tv1");
             tv.SelectedNode = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == "Pune").Nodes.Cast<TreeNode>().First(n => n.Text == "Bharat Pharma");
             Click("tv1_DoubleClick");
             var chat = Application.OpenForms.OfType<DwnInv.ChatRm>().Single();
             var grid = TestApp.Get<DataGridView>(chat, "DgvChtMsg");
-            Func<string, bool> shown = m => grid.Rows.Cast<DataGridViewRow>().Any(r => (r.Cells["msg"].Value ?? "").ToString().Contains(m));
-            TestApp.Get<TextBox>(chat, "txtSndMsg").Text = "need phenol";
+            Func<string, DataGridViewRow[]> rows = m => grid.Rows.Cast<DataGridViewRow>().Where(r => (r.Cells["msg"].Value ?? "").ToString().Contains(m)).ToArray();
+            Func<string, bool> shown = m => rows(m).Length > 0;
+            var box = TestApp.Get<TextBox>(chat, "txtSndMsg");
+            box.Text = "need phenol";
             TestApp.Call(chat, "txtSndMsg_KeyPress", null, new KeyPressEventArgs('\r'));
             Assert.Equal("Asha Medicals :- need phenol", Q("select msg from chatinfo where sendcompid=4101 and rcvcompid=4202").Rows[0][0]);
-            // The window asks each second for the last second's message; the other side's clock runs
-            // half a second ahead, so a late tick still finds it.
-            Sql("insert into chatinfo(sendcompid,rcvcompid,msg,sendtime,msgstatus) values(4202,4101,'Bharat Pharma :- sent today',dateadd(millisecond,500,getdate()),1)");
-            Assert.True(TestApp.Until(() => shown("sent today"), 5000), "received");
+            // Two messages in one second, and one to me from a third party; ticks overlap, and the
+            // main window is still reading on its connection.
+            Sql("insert into chatinfo(sendcompid,rcvcompid,msg,sendtime,msgstatus) values(4202,4101,'Bharat Pharma :- sent today',getdate(),1),(4202,4101,'Bharat Pharma :- and more',getdate(),1),(4303,4101,'Chetan :- another chat',getdate(),1)");
+            using (new SqlCommand("select compname from company", GlobalClassOledbCon.Sqlcon).ExecuteReader())
+            {
+                for (int i = 0; i < 3; i++) TestApp.Call(chat, "timer1_Tick", null, EventArgs.Empty);
+                Assert.True(TestApp.Until(() => shown("sent today") && shown("and more"), 5000), "received");
+            }
+            TestApp.Until(() => false, 1500);
+            Assert.Equal("1 1 0", rows("sent today").Length + " " + rows("and more").Length + " " + rows("another chat").Length);
+            TestApp.Call(chat, "timer1_Tick", null, EventArgs.Empty); // Show All while a poll runs
             TestApp.Call(chat, "btnShowAll_Click", null, EventArgs.Empty);
-            Assert.True(TestApp.Until(() => shown("need phenol")), "show all");
+            Assert.True(TestApp.Until(() => shown("at midnight")), "show all");
+            Assert.Equal("12:00AM", rows("at midnight")[0].Cells["clmTime"].Value);
+            Assert.False(shown("another chat"));
             TestApp.Call(chat, "btnShowAll_Click", null, EventArgs.Empty);
             Assert.Equal(0, grid.Rows.Count);
+            GlobalClassOledbCon.Sqlcon.Close(); // as when the server can't be reached
+            box.Text = "not sent";
+            TestApp.Call(chat, "txtSndMsg_KeyPress", null, new KeyPressEventArgs('\r'));
+            Assert.Equal("not sent", box.Text);
+            GlobalClassOledbCon.Sqlcon.Open();
+            // The window closes with no poll on its way to the grid.
+            var busy = TestApp.Get<object>(chat, "msgLock");
+            Assert.True(TestApp.Until(() => System.Threading.Monitor.TryEnter(busy)));
+            chat.Close();
+            System.Threading.Monitor.Exit(busy);
         }
 
         // ---- Admin (JOBS.md 11) ----

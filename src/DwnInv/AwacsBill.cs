@@ -315,7 +315,7 @@ namespace Galnovo.DwnInv
             var dwnDirectory = new DirectoryInfo(GlobalClass.ActualPathForDownload(""));
             foreach (FileInfo file in dwnDirectory.GetFiles("*.csv"))
             {
-                var str = new StreamReader(GlobalClass.ActualPathForDownload(file.Name.ToString()));
+                using var str = new StreamReader(GlobalClass.ActualPathForDownload(file.Name.ToString()));
                 string strdata;
                 // InvSys holds the sysno of the latest header inserted from this file. It ties the
                 // T and F rows that follow to that header.

@@ -6,7 +6,7 @@ namespace Galnovo.Data
     /// Holds one SLMAST row. Quantities, prices, dates and GST are all strings, so callers must
     /// parse them and handle empty or malformed values themselves.
     /// </summary>
-    internal class clsS
+    internal class clsSales
     {
         /// <summary>
         /// "SLMAST" Table Structural Declarations

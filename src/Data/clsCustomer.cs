@@ -6,7 +6,7 @@ namespace Galnovo.Data
     /// Holds one CUSTOMER row. Every column, codes and phone included, is kept as a string, so no
     /// parsing or validation happens here.
     /// </summary>
-    internal class clsC
+    internal class clsCustomer
     {
         /// <summary>
         /// "CUSTOMER" Table Structural Declarations
@@ -14,7 +14,7 @@ namespace Galnovo.Data
 
         string STK_CODE_fld;
         /// <summary>
-        /// STK_CODE and CUST_CODE also appear in clsS.
+        /// STK_CODE and CUST_CODE also appear in clsSales.
         /// </summary>
         public string STK_CODE
         {

@@ -17,7 +17,7 @@ namespace Galnovo.Tests
     [CollectionDefinition("Download folder", DisableParallelization = true)]
     public class DownloadFolder { }
 
-    // The local jobs of issue 6 (JOBS.md 3, 13, 14, 18, 20, 21), started as their handlers are.
+    // The local jobs (query pad, logins, invoice import, AWACS bills, calls for other code), started as their handlers are.
     [Collection("Download folder")]
     public class LocalJobsTests
     {
@@ -56,7 +56,7 @@ namespace Galnovo.Tests
             return form;
         }
 
-        // ---- Import invoice (JOBS.md 14) ----
+        // ---- Import invoice ----
         // One line of a layout: the named fields take the given values, every other one "0".
         static string Row(string layout, string spec)
         {
@@ -147,7 +147,7 @@ namespace Galnovo.Tests
             Assert.Equal(new[] { "500", "ACME", "5", "500" }, File.ReadAllLines(Invoice)[1].Split(',').Where((f, i) => i == 2 || i == 8 || i == 14 || i == 21));
         }
 
-        // ---- GST and AWACS logins (JOBS.md 13) ----
+        // ---- GST and AWACS logins ----
 
         [Fact]
         public void GstLoginsSaved_DispGstinfoReadsThemBack()
@@ -171,7 +171,7 @@ namespace Galnovo.Tests
             Assert.Equal(1, Query(con, "select * from prjset where type='awacsusr' and brnid=7").Rows.Count);
         }
 
-        // ---- AWACS bills (JOBS.md 18) and the query pad (JOBS.md 3) ----
+        // ---- AWACS bills and the query pad ----
 
         static string Bill(string invno, params string[] products)
         {
@@ -303,7 +303,7 @@ namespace Galnovo.Tests
             }
         }
 
-        // ---- Calls for other code (JOBS.md 20-21) ----
+        // ---- Calls for other code ----
 
         [Fact]
         public void ProfilesAndKnownHosts_FromConfigFile()

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Galnovo.Tests
 {
-    // The jobs of issue 4 (JOBS.md 4-8, 11, 12, 15) against the SQL Server stand-in, each started from
+    // The server jobs against the SQL Server stand-in, each started from
     // the main window's handlers. Me: Asha Medicals (4101, Pune); suppliers Bharat (4202, Pune, a
     // favourite) and Chetan (4303, Nashik). Each test puts back these rows; others' rows stay.
     [Collection("Download folder")]
@@ -71,7 +71,7 @@ namespace Galnovo.Tests
         void Click(string handler) { TestApp.Call(w, handler, null, EventArgs.Empty); }
         static DataGridViewRow Row(DataGridView g, string col, string val) { return g.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells[col].Value.ToString() == val); }
 
-        // ---- Product search (JOBS.md 4) ----
+        // ---- Product search ----
         DataGridView[] Search(string text)
         {
             var grids = new[] { "dgvFav", "dgvLocal", "dgvAll" }.Select(F<DataGridView>).ToArray();
@@ -117,7 +117,7 @@ namespace Galnovo.Tests
             }
         }
 
-        // ---- Received invoices (JOBS.md 5) ----
+        // ---- Received invoices ----
         void Tick(DataGridView g, string col, string check, params string[] keys)
         {
             foreach (var k in keys) Row(g, col, k).Cells[check].Value = "1";
@@ -176,7 +176,7 @@ namespace Galnovo.Tests
             Assert.True(TestApp.Until(() => F<Control>("btnPdaDwn").Enabled && !F<Control>("panelProg").Visible));
         }
 
-        // ---- PDA orders (JOBS.md 6) ----
+        // ---- PDA orders ----
         [Fact]
         public void PdaOrdersTickAndDownload()
         {
@@ -212,7 +212,7 @@ namespace Galnovo.Tests
             Assert.Equal(Color.HotPink, Row(g, "ordno", "PO-42").DefaultCellStyle.BackColor);
         }
 
-        // ---- Sent invoices (JOBS.md 7) ----
+        // ---- Sent invoices ----
         [Fact]
         public void SentInvoicesListAndDeleteOld()
         {
@@ -226,7 +226,7 @@ namespace Galnovo.Tests
             Assert.Equal(0, Q("select * from syncprty").Rows.Count);
         }
 
-        // ---- Companies and chat (JOBS.md 8) ----
+        // ---- Companies and chat ----
         [Fact]
         public void PartiesLoadFromServerThenFromLocalCache()
         {
@@ -310,7 +310,7 @@ namespace Galnovo.Tests
             System.Threading.Monitor.Exit(busy);
         }
 
-        // ---- Admin (JOBS.md 11) ----
+        // ---- Admin ----
         void Admin()
         {
             Put("amcusr", "amcusrid,usrname,usrpwd", R(41, "asha-admin", "pw41"));
@@ -368,7 +368,7 @@ namespace Galnovo.Tests
             Assert.Equal("asha-admin", Row(list, "suppmsg", "no sync").Cells["UsrName"].Value);
         }
 
-        // ---- Status log, stock statements, online support (JOBS.md 11, 12) ----
+        // ---- Status log, stock statements, online support ----
         [Fact]
         public void StatusLogStockStatementsAndOnlineMessagesByDays()
         {
@@ -408,7 +408,7 @@ namespace Galnovo.Tests
             finally { GlobalClassOledbCon.Sqlcon = con; GlobalClassOledbCon.activeConString = conString; }
         }
 
-        // ---- Orders (JOBS.md 15) ----
+        // ---- Orders ----
         Order.SuplOrdTab OrderTab()
         {
             Sql("insert into mordmast(ordid,orderno,orddt,compid,dbzrid,toid,ordamt) values(41001,'OR-41',getdate(),4202,@p0,@p1,450)", Bharat, Me);

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Galnovo.Tests
 {
-    // The web jobs of issue 5 (JOBS.md 4, 6, 9, 10, 16, 19), run from the main window's handlers
+    // The web jobs, run from the main window's handlers
     // against the stand-ins the test command starts; the web stand-in keeps what it gets in GALNOVO_WEB.
     [Collection("Download folder")]
     public class WebJobsTests
@@ -59,7 +59,7 @@ namespace Galnovo.Tests
         static DataGridView G(SearchPrd w, string name) { return TestApp.Get<DataGridView>(w, name); }
         static string Download(string name) { return GlobalClass.ActualPathForDownload(name); }
 
-        // ---- Product search (JOBS.md 4): file mode through the portal, direct mode on the server connection
+        // ---- Product search: file mode through the portal, direct mode on the server connection
         [Fact]
         public void FileModeSearchGoesThroughPortalAndFillsGridsAsDirectMode()
         {
@@ -110,7 +110,7 @@ namespace Galnovo.Tests
             }
         }
 
-        // ---- PDA orders (JOBS.md 6) in file mode
+        // ---- PDA orders in file mode
         [Fact]
         public void PdaOrdersListAndDownloadThroughPortal()
         {
@@ -138,7 +138,7 @@ namespace Galnovo.Tests
             w.Close();
         }
 
-        // ---- Contact us (JOBS.md 9): help desk (https) and the server's compset
+        // ---- Contact us: help desk (https) and the server's compset
         static string HelpDesk(string msg)
         {
             return Path.GetDirectoryName(Files("helpdesk", "fields.txt").Single(f => File.ReadAllText(f).Contains("Msg: " + msg + "\n")));
@@ -170,7 +170,7 @@ namespace Galnovo.Tests
             w.Close();
         }
 
-        // ---- SMS (JOBS.md 10)
+        // ---- SMS
         static DataGridView History(SearchPrd w)
         {
             var g = G(w, "dgvSmsHist");
@@ -266,7 +266,7 @@ namespace Galnovo.Tests
             }
         }
 
-        // ---- Supplier products file (JOBS.md 16): my 'CR' parties' products, through Query.aspx
+        // ---- Supplier products file: my 'CR' parties' products, through Query.aspx
         [Fact]
         public void SupplierProductsFileHoldsProductsOfMySuppliers()
         {
@@ -282,7 +282,7 @@ namespace Galnovo.Tests
             w.Close();
         }
 
-        // ---- AIOCD upload clients (JOBS.md 19), as the README's example uses them
+        // ---- AIOCD upload clients, as the README's example uses them
         [Fact]
         public void AiocdClientsUploadFilesAndReadUserInformation()
         {

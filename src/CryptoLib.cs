@@ -37,7 +37,6 @@ namespace Galnovo
             byte[] keyArray;
             byte[] toEncryptArray = Convert.FromBase64String(cipherString);
 
-            System.Configuration.AppSettingsReader settingsReader = new AppSettingsReader();
             string key = "ENCRYPTION_KEY_PLACEHOLDER";
             if (useHashing)
             {
@@ -66,7 +65,6 @@ namespace Galnovo
             byte[] keyArray;
             byte[] toEncryptArray = UTF8Encoding.UTF8.GetBytes(toEncrypt);
 
-            System.Configuration.AppSettingsReader settingsReader = new AppSettingsReader();
             string key = "ENCRYPTION_KEY_PLACEHOLDER";
 
             if (useHashing)

@@ -49,11 +49,11 @@ namespace Galnovo
         {
             if (e.ColumnIndex == DataGridViewName.Columns[ClickDgvColumnName].Index)
             {
-                if (DateWiseSoftFlg == false)
+                if (DateWiseSortFlg == false)
                 {
                     if (DataGridViewName.Rows.Count > 0)
                     {
-                        DateWiseSoftFlg = true;
+                        DateWiseSortFlg = true;
                         DataViewName.Sort = "BillDtMDY asc";
                         DataGridViewName.DataSource = DataViewName;
                     }
@@ -98,7 +98,7 @@ namespace Galnovo
                 SQLiteDataAdapter cmd1 = new SQLiteDataAdapter("select sname,paths from prjset where brnid='" + GlobalCompid.Replace("'", "''") + "' and type='ordmail'", con);
                 DataTable DtEmail = new DataTable();
                 cmd1.Fill(DtEmail);
-                if (DtEmail.Rows.Count > 0 && DtEmail.Rows.Count> 0)
+                if (DtEmail.Rows.Count > 0)
                 {
                     fromemail = DtEmail.Rows[0]["sname"].ToString();
                     fromemailpwd = GlobalClass.DecryptString(DtEmail.Rows[0]["paths"].ToString()); 
@@ -157,7 +157,7 @@ namespace Galnovo
                 M = System.DateTime.Now.Month.ToString();
             }
 
-            string date = D.ToString() + "/" + M.ToString() + "/" + System.DateTime.Now.Year.ToString();
+            string date = D + "/" + M + "/" + System.DateTime.Now.Year.ToString();
 
             return date;
         }
@@ -291,11 +291,10 @@ namespace Galnovo
         public static DataTable QueryToDt(string QueryText, string LocalFile, string ServerRtnFile, string[] flds)
         {
             DeleteBFW(LocalFile, ServerRtnFile);
-            string GlobalMsg = GlobalCompid.ToString();
             System.Random ran = new System.Random();
             int random = ran.Next();
             LocalFile = ActualPathForCsvFile(LocalFile);
-            ServerRtnFile = ActualPathForCsvFile(GlobalCompid.ToString() + ServerRtnFile + ".zip");
+            ServerRtnFile = ActualPathForCsvFile(GlobalCompid + ServerRtnFile + ".zip");
             string FileNamePart = GlobalDrgbzrid + CurrentDateTime() + random.ToString();
             string FileName = FileNamePart + ".txt.zip";
             FileStream fsLocalFile = new FileStream(LocalFile, FileMode.Create, FileAccess.Write);
@@ -333,39 +332,36 @@ namespace Galnovo
                 {
                     string[] items = lineFromFile.Split(new string[] { delimiter },
                                                         StringSplitOptions.None);
-                    data.Rows.Add((Object[])items);
+                    data.Rows.Add(items);
                 }
             }
             return data;
         }
         public static string DMY_To_YMD(string ddmmyyyyDate)
         {
-            //get date  
-            string strDate = ddmmyyyyDate;
-
             //define string split char  
             string DMYMD = "/ ";
             string strDD = "", strMM = "";
-            string[] Date = strDate.Split(DMYMD.ToCharArray());
+            string[] Date = ddmmyyyyDate.Split(DMYMD.ToCharArray());
             if (Date[0].Length == 1)
             {
-                strDD = "0" + Date[0].ToString();
+                strDD = "0" + Date[0];
 
             }
             else
             {
-                strDD = Date[0].ToString();
+                strDD = Date[0];
             }
             if (Date[1].Length == 1)
             {
-                strMM = "0" + Date[1].ToString();
+                strMM = "0" + Date[1];
 
             }
             else
             {
-                strMM = Date[1].ToString();
+                strMM = Date[1];
             }
-            String strYYYY = Date[2].ToString();
+            String strYYYY = Date[2];
             string Date_Value = strYYYY + "-" + strMM + "-" + strDD;
             Date_Value = Date_Value.Substring(0, 10);
             return Date_Value;
@@ -468,7 +464,7 @@ namespace Galnovo
                         {
                             Phrase ph = new Phrase(dataTable.Rows[i][j].ToString(), Drg);
                             PdfPCell cell = new PdfPCell(ph);
-                            cell.HorizontalAlignment = 2;
+                            cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                             table1.AddCell(cell);
                         }
                         else
@@ -539,7 +535,7 @@ namespace Galnovo
             footerTbl.HorizontalAlignment = Element.ALIGN_CENTER;
             PdfPCell footerCell = new PdfPCell(footerParagraph);
 
-            footerCell.Border = 0;
+            footerCell.Border = iTextSharp.text.Rectangle.NO_BORDER;
             footerCell.PaddingLeft = 10;
             footerTbl.AddCell(footerCell);
 
@@ -592,7 +588,7 @@ namespace Galnovo
             {
                 CompleteCheckflg = 1;
             }
-            else if (dgv.Rows[0].Cells[FildName].Value.ToString() == 0.ToString())
+            else if (dgv.Rows[0].Cells[FildName].Value.ToString() == "0")
             {
                 CompleteCheckflg = 1;
             }
@@ -612,13 +608,13 @@ namespace Galnovo
             string D1 = "";
             string M1 = "";
             string YMD = "";
-            if (System.Convert.ToInt32(System.DateTime.Now.Hour) < 12)
+            if (System.DateTime.Now.Hour < 12)
             {
                 TotalTime = System.DateTime.Now.Hour.ToString();
             }
             else
             {
-                TotalTime = System.Convert.ToString(System.Convert.ToInt32(System.DateTime.Now.Hour) - 12);
+                TotalTime = System.Convert.ToString(System.DateTime.Now.Hour - 12);
             }
 
             if (System.DateTime.Now.Day > 9)
@@ -640,7 +636,7 @@ namespace Galnovo
             }
 
             YMD = System.DateTime.Now.Year.ToString() + "-" + M1 + "-" + D1+" ";
-            Dt1 = YMD + TotalTime.ToString() + ":" + System.DateTime.Now.Minute + ":" + System.DateTime.Now.Second;
+            Dt1 = YMD + TotalTime + ":" + System.DateTime.Now.Minute + ":" + System.DateTime.Now.Second;
 
             return Dt1;
         }
@@ -951,11 +947,11 @@ namespace Galnovo
             {
                 if (Header == "")
                 {
-                    Header = dt.Columns[0].ColumnName.ToString();
+                    Header = dt.Columns[0].ColumnName;
                 }
                 else
                 {
-                    Header = Header + Delimnator + dt.Columns[i3].ColumnName.ToString();
+                    Header = Header + Delimnator + dt.Columns[i3].ColumnName;
                 }                        
             }
             sw1.WriteLine(Header);
@@ -1107,7 +1103,7 @@ namespace Galnovo
         }
         public static void navi(KeyPressEventArgs e, Control txt1)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txt1.Focus();
             }
@@ -1116,7 +1112,6 @@ namespace Galnovo
         {
             System.Random ran = new System.Random();
             int random = ran.Next();
-            string MacAdd = GetMACAddress();
             string QryFlName = ActualPathForCsvFile(LocalQueryFile);
             ServerRtnFile = ActualPathForCsvFile(ServerRtnFile + ".zip");
 
@@ -1132,7 +1127,7 @@ namespace Galnovo
             FileStream fsLocalFile = new FileStream(QryFlName, FileMode.CreateNew, FileAccess.Write);
             StreamWriter swLocalFile = new StreamWriter(fsLocalFile);
 
-            string QueryPath = ("M" + '~') + QueryText + '~' + FileNamePart.ToString();
+            string QueryPath = ("M" + '~') + QueryText + '~' + FileNamePart;
 
             swLocalFile.WriteLine(QueryPath);
             swLocalFile.Close();
@@ -1154,7 +1149,6 @@ namespace Galnovo
         {
             System.Random ran = new System.Random();
             int random = ran.Next();
-            string MacAdd = GetMACAddress();
             string QryFlName = ActualPathForCsvFile(LocalQueryFile);
             ServerRtnFile = ActualPathForDownload(ServerRtnFile + ".zip");
 
@@ -1169,7 +1163,7 @@ namespace Galnovo
             FileStream fsLocalFile = new FileStream(QryFlName, FileMode.CreateNew, FileAccess.Write);
             StreamWriter swLocalFile = new StreamWriter(fsLocalFile);
 
-            string QueryPath = ("M" + '~') + QueryText + '~' + FileNamePart.ToString();
+            string QueryPath = ("M" + '~') + QueryText + '~' + FileNamePart;
 
             swLocalFile.WriteLine(QueryPath);
             swLocalFile.Close();
@@ -1190,7 +1184,6 @@ namespace Galnovo
         {
             System.Random ran = new System.Random();
             int random = ran.Next();
-            string MacAdd = GetMACAddress();
             string QryFlName = ActualPathForCsvFile(LocalQueryFile);
             ServerRtnFile = ActualPathForDownload(ServerRtnFile + ".zip");
             string Filenm = GlobalCompid + "-" + UseType + "-" + CurrentDateTime();
@@ -1205,7 +1198,7 @@ namespace Galnovo
             FileStream fsLocalFile = new FileStream(QryFlName, FileMode.CreateNew, FileAccess.Write);
             StreamWriter swLocalFile = new StreamWriter(fsLocalFile);
 
-            string QueryPath = ("M" + '~') + QueryText + '~' + FileNamePart.ToString();
+            string QueryPath = ("M" + '~') + QueryText + '~' + FileNamePart;
 
             swLocalFile.WriteLine(QueryPath);
             swLocalFile.Close();
@@ -1245,7 +1238,7 @@ namespace Galnovo
                     FileStream fsLocalFile = new FileStream(QryFlName, FileMode.CreateNew, FileAccess.Write);
                     StreamWriter swLocalFile = new StreamWriter(fsLocalFile);
 
-                    string QueryPath = ("M" + '~') + QueryText + '~' + Filenm.ToString();
+                    string QueryPath = ("M" + '~') + QueryText + '~' + Filenm;
 
                     swLocalFile.WriteLine(QueryPath);
                     swLocalFile.Close();
@@ -1314,11 +1307,11 @@ namespace Galnovo
                 {
                     if (Header == "")
                     {
-                        Header = dt.Columns[i3].ColumnName.ToString();
+                        Header = dt.Columns[i3].ColumnName;
                     }
                     else
                     {
-                        Header = Header + "," + dt.Columns[i3].ColumnName.ToString();
+                        Header = Header + "," + dt.Columns[i3].ColumnName;
                     }
                 }
                 sw1.WriteLine(Header);
@@ -1375,13 +1368,13 @@ namespace Galnovo
             string D1 = "";
             string M1 = "";
             string YMD = "";
-            if (Convert.ToInt32(DateTime.Now.Hour) < 12)
+            if (DateTime.Now.Hour < 12)
             {
                 TotalTime = DateTime.Now.Hour.ToString();
             }
             else
             {
-                TotalTime = Convert.ToString(Convert.ToInt32(DateTime.Now.Hour) - 12);
+                TotalTime = Convert.ToString(DateTime.Now.Hour - 12);
             }
             if (DateTime.Now.Day > 9)
             {
@@ -1402,7 +1395,7 @@ namespace Galnovo
             }
 
             YMD = D1 + M1 + DateTime.Now.Year.ToString();
-            Dt1 = YMD + TotalTime.ToString() + DateTime.Now.Minute + DateTime.Now.Second + DateTime.Now.Millisecond;
+            Dt1 = YMD + TotalTime + DateTime.Now.Minute + DateTime.Now.Second + DateTime.Now.Millisecond;
 
             return Dt1;
         }
@@ -1489,7 +1482,7 @@ namespace Galnovo
 
         public static void PrjSettingCall()
         {
-            int Bcup = 0;
+            int RowFound = 0;
             DataRow[] dr = PrjSetDt.Select("sname ='FileUploadTime'");
             string Insrtqry = "";
             foreach (DataRow dr1 in dr)
@@ -1498,14 +1491,14 @@ namespace Galnovo
                 {
                     FileUploadTime = System.Convert.ToInt32(dr1["paths"].ToString());
                 }
-                Bcup = 1;
+                RowFound = 1;
             }
-            if (Bcup == 0)
+            if (RowFound == 0)
             {
                 Insrtqry = Insrtqry + "insert into PrjSet(brnid,type,sname,paths,active)values('" + GlobalBrID.Replace("'", "''") + "','0','FileUploadTime','1','1');";
             }
 
-            Bcup = 0;
+            RowFound = 0;
             dr = PrjSetDt.Select("sname ='LinkName'");
             foreach (DataRow dr1 in dr)
             {
@@ -1513,16 +1506,16 @@ namespace Galnovo
                 {
                     GlobalClassOledbCon.GalnovoPath = dr1["paths"].ToString();
                 }
-                Bcup = 1;
+                RowFound = 1;
                 break;
             }
-            if (Bcup == 0)
+            if (RowFound == 0)
             {
                 Insrtqry += "insert into PrjSet(sname,paths,active)values('LinkName','http://portal.example/ibl','1');";
             }
 
 
-            Bcup = 0;
+            RowFound = 0;
             dr = PrjSetDt.Select("sname ='PdaOrd'");
             foreach (DataRow dr1 in dr)
             {
@@ -1530,13 +1523,13 @@ namespace Galnovo
                 {
                     GlobalClassOledbCon.PdaOrd = true;
                 }
-                Bcup = 1;
+                RowFound = 1;
             }
-            if (Bcup == 0)
+            if (RowFound == 0)
             {
                 Insrtqry += ";insert into PrjSet(sname,paths,active)values('PdaOrd','','0');";
             }
-            Bcup = 0;
+            RowFound = 0;
             dr = PrjSetDt.Select("sname ='PopupTimer'");
             foreach (DataRow dr1 in dr)
             {
@@ -1545,14 +1538,14 @@ namespace Galnovo
                     GlobalClassOledbCon.AllowPopup = true;
                     InvDispPopUpinterval = System.Convert.ToInt32(dr1["paths"].ToString());
                 }
-                Bcup = 1;
+                RowFound = 1;
             }
-            if (Bcup == 0)
+            if (RowFound == 0)
             {
                 Insrtqry += "insert into PrjSet(sname,paths,active) values ('PopupTimer','360','0');";
             }
 
-            Bcup = 0;
+            RowFound = 0;
             dr = PrjSetDt.Select("sname ='OwnSmsLink'");
             foreach (DataRow dr1 in dr)
             {
@@ -1560,14 +1553,14 @@ namespace Galnovo
                 {
                     GlobalClassOledbCon.OwnSmsLink = true;
                 }
-                Bcup = 1;
+                RowFound = 1;
             }
-            if (Bcup == 0)
+            if (RowFound == 0)
             {
                 Insrtqry += "insert into PrjSet(sname,paths,active)values('OwnSmsLink','','0');";
             }
 
-            Bcup = 0;
+            RowFound = 0;
             dr = PrjSetDt.Select("sname ='ServerRun'");
             foreach (DataRow dr1 in dr)
             {
@@ -1575,9 +1568,9 @@ namespace Galnovo
                 {
                     GlobalClassOledbCon.ServerRun = true;
                 }
-                Bcup = 1;
+                RowFound = 1;
             }
-            if (Bcup == 0)
+            if (RowFound == 0)
             {
                 Insrtqry += "insert into PrjSet(sname,paths,active)values('ServerRun','','0');";
             }
@@ -1715,7 +1708,7 @@ namespace Galnovo
         public static int GlobalAcyear = 0;
         public static int AmcTotUsr = 1;
         public static int AmcPayYear = 0;
-        static bool DateWiseSoftFlg = false;
+        static bool DateWiseSortFlg = false;
         public static string GlobalBrID = "0";
         public static int FileUploadTime = 0;
     }

@@ -36,8 +36,7 @@ namespace Galnovo
                         {
                             using (StreamReader sr = new StreamReader(stream2))
                             {
-                                string conp = sr.ReadToEnd();
-                                con = conp.ToString();
+                                con = sr.ReadToEnd();
                             }
                         }
                     }
@@ -55,7 +54,7 @@ namespace Galnovo
             string[] words = ip.Split(',');
             if (words.Length > 0)
             {
-                ip = words[0].ToString();
+                ip = words[0];
             }
             return ip;
         }

@@ -115,26 +115,26 @@ namespace Galnovo
             var psi = new ProcessStartInfo("unzip.exe");
 
             psi.CreateNoWindow = true;
-            string AA = "";
+            string Args = "";
             if (SourceZipPath.IndexOf(" ") != -1)
             {
-                AA = AA + '"' + SourceZipPath + '"';
+                Args = Args + '"' + SourceZipPath + '"';
             }
             else
             {
-                AA = AA + SourceZipPath;
+                Args = Args + SourceZipPath;
             }
             if (DestUnzipPath.IndexOf(" ") != -1)
             {
-                AA = AA + " " + '"' + DestUnzipPath + '"';
+                Args = Args + " " + '"' + DestUnzipPath + '"';
             }
             else
             {
-                AA = AA + " " + DestUnzipPath;
+                Args = Args + " " + DestUnzipPath;
             }
 
 
-            psi.Arguments = AA;
+            psi.Arguments = Args;
 
             psi.WindowStyle = ProcessWindowStyle.Hidden;
             var _process = Process.Start(psi);

@@ -330,8 +330,7 @@ namespace Galnovo
         {
             string sqlsvr = "select x.drgbzrid,mmfginf.mfgname, mprodinf.pname, mprodinf.ppack from mmfginf,mprodinf,(select drgbzrid from mprtyinf where compid = '"+ GlobalClass.GlobalCompid+"' and len(rtrim(drgbzrid))> 1 and grpid ='CR' and LEN(rtrim(prtyid)) > 1) x where mprodinf.compid = convert(int,right(x.drgbzrid,6)) and mprodinf.mfrid = mmfginf.mfrid and mprodinf.compid = mmfginf.compid group by x.drgbzrid,mmfginf.mfgname, mprodinf.pname, mprodinf.ppack order by x.drgbzrid,mmfginf.mfgname, mprodinf.pname, mprodinf.ppack ";
             string[] clmn = new string[] {"drgbzrid","mfgname","pname","ppack" };
-            DataTable dtrr = new DataTable();
-            dtrr = GlobalClass.QueryToDt(sqlsvr, "suplPrdLoc.txt", "suplPrdSrv.txt",clmn);
+            DataTable dtrr = GlobalClass.QueryToDt(sqlsvr, "suplPrdLoc.txt", "suplPrdSrv.txt",clmn);
             GlobalClass.DtToTxtFile(dtrr, GlobalClass.ActualPathForDownload("MySuplPrd.csv"), ",");
         }
 
@@ -361,7 +360,7 @@ namespace Galnovo
 
         private void txtAmcUsrPwd_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 SqlDataAdapter sda = new SqlDataAdapter("select usrname,usrpwd from amcusr where usrname=@usrname and usrpwd=@usrpwd", GlobalClassOledbCon.Sqlcon);
@@ -513,11 +512,11 @@ namespace Galnovo
             {
                 if (dgvSuppCust.Rows.Count > 0)
                 {
-                    string usertype = cmbAmcUsr.SelectedValue.ToString();
+                    string amcusrid = cmbAmcUsr.SelectedValue.ToString();
                     if (newmsg != "")
                     {
                         SqlCommand cmdu = new SqlCommand("insert into custsupp ( amcusrid,dbzid,suppmsg,logtime,custstus) values (@amcusrid,@dbzid,@suppmsg,getdate(),1)", GlobalClassOledbCon.Sqlcon);
-                        cmdu.Parameters.AddWithValue("@amcusrid", usertype);
+                        cmdu.Parameters.AddWithValue("@amcusrid", amcusrid);
                         cmdu.Parameters.AddWithValue("@dbzid", dbzidCustMsg);
                         cmdu.Parameters.AddWithValue("@suppmsg", newmsg);
                         cmdu.ExecuteNonQuery();

@@ -34,7 +34,7 @@ namespace Galnovo
                         GlobalClassOledbCon.Sqlcon.Open();
                     }
                     SqlCommand cmd = new SqlCommand("select top 5000 invno,invdt,invamt,company.compname as compname ,company.comptown as comptown,company.Mobile,invid,minvmst.compid as compid ,toid,prtyid,dwnld from minvmst,company   where  company.drgbzrid = minvmst.toid and  minvmst.compid  = @compid order by invno desc", GlobalClassOledbCon.Sqlcon);
-                    cmd.Parameters.AddWithValue("@compid", Convert.ToString(GlobalClass.GlobalCompid));
+                    cmd.Parameters.AddWithValue("@compid", GlobalClass.GlobalCompid);
                     SqlDataReader dr = cmd.ExecuteReader();
                     dtSentInv = new DataTable();
                     dtSentInv.Load(dr);
@@ -56,8 +56,7 @@ namespace Galnovo
         {
             if (GlobalClassOledbCon.GalnovoPath != "" && GlobalClass.IsConnected(GlobalClassOledbCon.GalnovoPath))
             {
-                string qry1;
-                qry1 = "select orderno, orddt, compname,comptown,ordid from mordmast, company where mordmast.compid=company.compid and toid = '" + GlobalClass.GlobalDrgbzrid + "'";
+                string qry1 = "select orderno, orddt, compname,comptown,ordid from mordmast, company where mordmast.compid=company.compid and toid = '" + GlobalClass.GlobalDrgbzrid + "'";
 
                 dtOrd = GlobalClass.QryToDataTable(qry1, "OrdDispLoc.txt", "OrdDispSrv.csv", "OrdDisp");
 
@@ -258,7 +257,7 @@ namespace Galnovo
             string ToEmail = "support@helpdesk.example";
             string Subject = "Galnovo Support Message";
             string EmlMsg = txtSuptMsg.Text.Trim();
-            string AtachFileName = GlobalClass.GlobalCompid.ToString() + "SuptFile.pdf";
+            string AtachFileName = GlobalClass.GlobalCompid + "SuptFile.pdf";
             WebClient wc = new WebClient();
             string SendUrl = "https://helpdesk.example/mail/SendEmailParameter.aspx?" + "FrmEmail=" + Uri.EscapeDataString(FromEmail) + "&FrmPwd=" + Uri.EscapeDataString(FromPWd) + "&ToEmail=" + Uri.EscapeDataString(ToEmail) + "&Sub=" + Uri.EscapeDataString(Subject) + "&Msg=" + Uri.EscapeDataString(EmlMsg) + "&AtchFileName=" + Uri.EscapeDataString(AtachFileName);
             if (txtZipFilePath.Text.Trim() != "")
@@ -278,13 +277,9 @@ namespace Galnovo
                 File.Delete(GlobalClass.ActualPathForCsvFile("uf.csv"));
             }
         }
-        private static string SqlQuote(object value)
-        {
-            return Convert.ToString(value).Replace("'", "''");
-        }
         private void SendSuptMsg()
         {   
-            string qry1="insert into compset (compid,drgbzrid,CompName,CompTown,myipaddr,compmsg)values('"+SqlQuote(GlobalClass.GlobalCompid) + "','" + SqlQuote(GlobalClass.GlobalDrgbzrid) + "','" + SqlQuote(GlobalClass.GlobalCompname) + "','" + SqlQuote(GlobalClass.GlobalComptown) + "','" + SqlQuote(GlobalClass.GetMyIpAddress()) + "','" + SqlQuote(txtSuptMsg.Text.Trim()) + "')";
+            string qry1="insert into compset (compid,drgbzrid,CompName,CompTown,myipaddr,compmsg)values('"+SqlEsc(GlobalClass.GlobalCompid) + "','" + SqlEsc(GlobalClass.GlobalDrgbzrid) + "','" + SqlEsc(GlobalClass.GlobalCompname) + "','" + SqlEsc(GlobalClass.GlobalComptown) + "','" + SqlEsc(GlobalClass.GetMyIpAddress()) + "','" + SqlEsc(txtSuptMsg.Text.Trim()) + "')";
             GlobalClass.QueryUpdate(qry1);
         }
         private void btnSuptMsgClose_Click(object sender, EventArgs e)
@@ -398,8 +393,7 @@ namespace Galnovo
                 }          
                 string sqry1 = ("select minvmst.invno,minvmst.invdt,minvmst.invamt,company.compname,company.comptown,minvmst.toid,mprodinf.pname,mprodinf.ppack,mmfginf.mfgname, minvtran.batch_no,minvtran.expmnth,minvtran.mrp,minvtran.rate prate,minvtran.rate, minvtran.qty,minvtran.free,minvtran.disrt,minvtran.disamnt,minvtran.vatamt,minvtran.vatrt,minvtran.vaton,minvtran.prdamt,stype from minvmst,minvtran,mprodinf,company, invdwnld,mmfginf where  invdwnld.drgbzrid = '" + GlobalClass.GlobalDrgbzrid + "' and minvmst.invid=invdwnld.invid and company.compid= minvmst.compid  and minvtran.invid=minvmst.invid  and mprodinf.compid = minvmst.compid  and mprodinf.sysprd=minvtran.sysprd and mmfginf.compid = minvmst.compid  and mmfginf.mfrid=mprodinf.mfrid group by invno, invdt,invamt,compname,comptown,minvmst.toid,pname,ppack,mfgname,batch_no,expmnth,mrp,rate,qty, free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,slno order by invno,minvtran.slno,vatrt,vaton,mfgname,pname,ppack");
                 GlobalClass.QryToTxtFileDwnFlder(sqry1, "invoice.csv");                                
-                string sqrynew = "";
-                    sqrynew = ("update minvmst set dwnld=1 where invid in (" + AllInvId + ")");
+                string sqrynew = ("update minvmst set dwnld=1 where invid in (" + AllInvId + ")");
                 if (GlobalClass.SrchByFile == true)
                 {
                     GlobalClass.QueryUpdate(sqrynew);                   
@@ -456,8 +450,7 @@ namespace Galnovo
                 } 
              
                 string sqry1 = "select mPOMst.sysprty,mPOtrn.sysprd,mPOMst.ordno,mPOMst.orddt,mPOtrn.qty,mPOtrn.free,mPOMst.ordamt from mpomst,mpotrn where mpomst.ordid=mpotrn.ordid and mpomst.ordid in (" + AllPdaOrdId + ") ";
-                DataTable dt= new DataTable();
-                dt = GlobalClass.QryToDataTable(sqry1, "PdaInvLoc.txt", "PdaInvSrv.csv", "PdaInvDwn");
+                DataTable dt = GlobalClass.QryToDataTable(sqry1, "PdaInvLoc.txt", "PdaInvSrv.csv", "PdaInvDwn");
                  Random r = new Random();
                  int val = r.Next();
                  string PdafileNm = "";

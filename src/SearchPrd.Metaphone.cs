@@ -63,10 +63,8 @@ namespace Galnovo
             {
                 nextl = lcStr.Substring(1, 1);
                 lastl = lcStr.Substring(2, 1);
-                int chktp1 = lcDropg.IndexOf(nextl);
-                lcPos = Convert.ToString(chktp1);
-                int chktp2 = lcVardgh.IndexOf(lastl);
-                lcChk = Convert.ToString(chktp2);
+                lcPos = Convert.ToString(lcDropg.IndexOf(nextl));
+                lcChk = Convert.ToString(lcVardgh.IndexOf(lastl));
                 // The prefix is cut only when the second letter and the third letter have the same
                 // index in their lists, and that index is above zero. For example, K is at index 2
                 // in AGKPW and N is at index 2 in ENNNR.
@@ -93,8 +91,7 @@ namespace Galnovo
             lcPos = "0";
             do
             {
-                int chkmain1 = Convert.ToInt32(lcPos) + 1;
-                lcPos = Convert.ToString(chkmain1);
+                lcPos = Convert.ToString(Convert.ToInt32(lcPos) + 1);
                 ctflag = false; ctfsci = false; lcCurltr = lcStr.Substring(Convert.ToInt32(lcPos) - 1, 1);
                 flagAR = false; lcLastltr1 = " ";
                 if (Convert.ToInt32(lcPos) > 1) // not for 1st element
@@ -326,18 +323,18 @@ namespace Galnovo
                        == null)
                 {
                     dgvPda.Rows[e.RowIndex].Cells["clmPdachk"].Value
-                               = 1.ToString();
+                               = "1";
                 }
                 else if (dgvPda.Rows[e.RowIndex].Cells["clmPdachk"].
-                              Value.ToString() == 0.ToString())
+                              Value.ToString() == "0")
                 {
                     dgvPda.Rows[e.RowIndex].Cells["clmPdachk"].Value
-                             = 1.ToString();
+                             = "1";
                 }
                 else
                 {
                     dgvPda.Rows[e.RowIndex].Cells["clmPdachk"].Value
-                             = 0.ToString();
+                             = "0";
                 }
             }
         }
@@ -639,8 +636,7 @@ namespace Galnovo
                 if (GlobalClass.SmsLinkUrl == "")
                 {
                     string sqlsmslnk = "select linkpath,smsbal from smsinfo,company where compid='" + GlobalClass.GlobalCompid + "' and stus='1'";
-                    DataTable dtSmsLnk = new DataTable();
-                    dtSmsLnk = GlobalClass.QryToDataTable(sqlsmslnk, "SmsLinkLoc.txt", "SmsLinkSrv.csv", "SmsLnkPath");
+                    DataTable dtSmsLnk = GlobalClass.QryToDataTable(sqlsmslnk, "SmsLinkLoc.txt", "SmsLinkSrv.csv", "SmsLnkPath");
                     if (dtSmsLnk.Rows.Count > 0)
                     {
                         GlobalClass.SmsLinkUrl = dtSmsLnk.Rows[0]["LinkPath"].ToString();
@@ -714,7 +710,7 @@ namespace Galnovo
                     // The history row is written only for a message that was sent. It takes
                     // GlobalBrID as its Compid, and the text has no company prefix.
                     string insertOwnLink = "insert into SmsData (Compid,SendData,senddate,sendMobNo)" +
-                          "values('" + GlobalClass.GlobalBrID.ToString() + "','" + SqlEsc(txtSms.Text.Trim())
+                          "values('" + GlobalClass.GlobalBrID + "','" + SqlEsc(txtSms.Text.Trim())
                               + "',(datetime('now','localtime')),'" + SqlEsc(txtSmsNo.Text.Trim()) + "');";
                     Finisar.SQLite.SQLiteCommand cmdInsOwnLink = new Finisar.SQLite.SQLiteCommand(insertOwnLink, SqLitecon);
                     cmdInsOwnLink.ExecuteNonQuery();

@@ -44,8 +44,8 @@ namespace Galnovo
                 dgvLocal.Columns["Mobile"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                 dgvLocal.Columns["Town"].Width = 150;
                 dgvLocal.Columns["favid"].Width = 30;
-                Font font9 = new Font("Arial Narrow", 8f, FontStyle.Regular);
-                dgvLocal.DefaultCellStyle.Font = font9;
+                Font font = new Font("Arial Narrow", 8f, FontStyle.Regular);
+                dgvLocal.DefaultCellStyle.Font = font;
             }
             if (dgvAll.Rows.Count > 0)
             {
@@ -61,8 +61,8 @@ namespace Galnovo
                 dgvAll.Columns["Mobile"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                 dgvAll.Columns["Town"].Width = 150;
                 dgvAll.Columns["favid"].Width = 30;
-                Font font10 = new Font("Arial Narrow", 8f, FontStyle.Regular);
-                dgvAll.DefaultCellStyle.Font = font10;
+                Font font = new Font("Arial Narrow", 8f, FontStyle.Regular);
+                dgvAll.DefaultCellStyle.Font = font;
             }
             SrchGridColor();
             // The first tab with rows is shown, in the order favourites, local, all. If all three
@@ -94,15 +94,15 @@ namespace Galnovo
                 // unchecked, so the first click checks the row.
                 if (dgvSprd.Rows[e.RowIndex].Cells["ColSelectPrd"].Value == null)
                 {
-                    dgvSprd.Rows[e.RowIndex].Cells["ColSelectPrd"].Value = 1.ToString();
+                    dgvSprd.Rows[e.RowIndex].Cells["ColSelectPrd"].Value = "1";
                 }
-                else if (dgvSprd.Rows[e.RowIndex].Cells["ColSelectPrd"].Value.ToString() == 0.ToString())
+                else if (dgvSprd.Rows[e.RowIndex].Cells["ColSelectPrd"].Value.ToString() == "0")
                 {
-                    dgvSprd.Rows[e.RowIndex].Cells["ColSelectPrd"].Value = 1.ToString();
+                    dgvSprd.Rows[e.RowIndex].Cells["ColSelectPrd"].Value = "1";
                 }
                 else
                 {
-                    dgvSprd.Rows[e.RowIndex].Cells["ColSelectPrd"].Value = 0.ToString();
+                    dgvSprd.Rows[e.RowIndex].Cells["ColSelectPrd"].Value = "0";
                 }
             }
         }
@@ -184,8 +184,8 @@ namespace Galnovo
                     {
                         if (this.tvOnline.Nodes[j].Text == this.dtNames.Rows[num].ItemArray[this.dtNames.Columns.IndexOf("CompTown")].ToString())
                         {
-                            string key = this.dtNames.Rows[num].ItemArray[this.dtNames.Columns.IndexOf("CompName")].ToString() + "  ( " + this.dtNames.Rows[num].ItemArray[this.dtNames.Columns.IndexOf("drgbzrid")].ToString() + " ) (Mob-" + this.dtNames.Rows[num].ItemArray[this.dtNames.Columns.IndexOf("Mobile")].ToString() + " ) ( IP-" + this.dtNames.Rows[num].ItemArray[this.dtNames.Columns.IndexOf("IP")].ToString() + " )";
-                            this.tvOnline.Nodes[j].Nodes.Add(key);
+                            string text = this.dtNames.Rows[num].ItemArray[this.dtNames.Columns.IndexOf("CompName")].ToString() + "  ( " + this.dtNames.Rows[num].ItemArray[this.dtNames.Columns.IndexOf("drgbzrid")].ToString() + " ) (Mob-" + this.dtNames.Rows[num].ItemArray[this.dtNames.Columns.IndexOf("Mobile")].ToString() + " ) ( IP-" + this.dtNames.Rows[num].ItemArray[this.dtNames.Columns.IndexOf("IP")].ToString() + " )";
+                            this.tvOnline.Nodes[j].Nodes.Add(text);
                             // In this tree ImageKey holds the IP instead of the company id, so
                             // code reading a node's key must know which tree it came from.
                             this.tvOnline.Nodes[j].Nodes[this.tvOnline.Nodes[j].Nodes.Count - 1].ImageKey = this.dtNames.Rows[num].ItemArray[this.dtNames.Columns.IndexOf("IP")].ToString();
@@ -242,7 +242,7 @@ namespace Galnovo
                 // The delete and all inserts share one transaction, so the cache is either fully
                 // replaced or left as it was. With no rows in dtNames nothing is deleted.
                 SQLiteTransaction transaction = SqLitecon.BeginTransaction();
-                SQLiteParameter item = new SQLiteParameter();
+                SQLiteParameter item;
                 SQLiteCommand command = new SQLiteCommand();
                 command.Connection = SqLitecon;
                 command.CommandText = "delete from allcomp";
@@ -324,9 +324,9 @@ namespace Galnovo
                 if ("" != GlobalClassOledbCon.GalnovoPath)
                 {
                     this.dgvPda.DataSource = null;
-                    Thread thread2 = new Thread(DispPdaInvoice);
-                    thread2.SetApartmentState(ApartmentState.STA);
-                    thread2.Start();
+                    Thread thread = new Thread(DispPdaInvoice);
+                    thread.SetApartmentState(ApartmentState.STA);
+                    thread.Start();
                 }
             }
             else if (this.tabControl2.SelectedTab.Name == "tabItemSmsHist")
@@ -335,9 +335,9 @@ namespace Galnovo
                 if ("" != GlobalClassOledbCon.GalnovoPath)
                 {
                     this.dgvSmsHist.DataSource = null;
-                    Thread thread3 = new Thread(DispSmsHist);
-                    thread3.SetApartmentState(ApartmentState.STA);
-                    thread3.Start();
+                    Thread thread = new Thread(DispSmsHist);
+                    thread.SetApartmentState(ApartmentState.STA);
+                    thread.Start();
                 }
             }
             else if (this.tabControl2.SelectedTab.Name == "tabStkStm")
@@ -374,9 +374,9 @@ namespace Galnovo
             }
             else if (this.tabControl2.SelectedTab.Name == "tabStatus")
             {
-                Thread thread4 = new Thread(SyncLog);
-                thread4.SetApartmentState(ApartmentState.STA);
-                thread4.Start();
+                Thread thread = new Thread(SyncLog);
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
             }
         }
         private void SyncLog()
@@ -386,7 +386,7 @@ namespace Galnovo
             // thread reads on a connection of its own, so it never shares the window's one, and
             // a failure is shown in the status box.
             SqlDataAdapter adapter = new SqlDataAdapter("delete from logsync where updt < getdate() - 10;select top 250 flname,updt,msg from logsync where dbzid=@dbzid order by updt desc", new SqlConnection(GlobalClass.DecryptString(GlobalClassOledbCon.activeConString)));
-            adapter.SelectCommand.Parameters.AddWithValue("@dbzid", Convert.ToString((object)GlobalClass.GlobalDrgbzrid));
+            adapter.SelectCommand.Parameters.AddWithValue("@dbzid", GlobalClass.GlobalDrgbzrid);
             this.dtlog = new DataTable();
             try
             {
@@ -526,7 +526,7 @@ namespace Galnovo
                 {
                     adapter = new SqlDataAdapter("select invno,invdt,invamt,company.compname as compname ,company.comptown as comptown,invid,minvmst.compid as compid ,toid,prtyid,dwnld from minvmst,company   where  company.compid = minvmst.compid and  toid = @dbzid and invdt <> '' order by invid desc", GlobalClassOledbCon.Sqlcon);
                 }
-                adapter.SelectCommand.Parameters.AddWithValue("@dbzid", Convert.ToString((object)GlobalClass.GlobalDrgbzrid));
+                adapter.SelectCommand.Parameters.AddWithValue("@dbzid", GlobalClass.GlobalDrgbzrid);
                 this.dtInv = new DataTable();
                 adapter.Fill(this.dtInv);
                 this.dvDwnInv = new DataView(this.dtInv);
@@ -574,7 +574,7 @@ namespace Galnovo
                 // each statement.
                 string selectCommandText = "select company.compname, MsrId,frmdt,todt,Company.Mobile from stmtmst,company WHERE company.drgbzrid =stmtmst.msrid and  DBZID=@dbzid order by todt desc";
                 SqlDataAdapter adapter = new SqlDataAdapter(selectCommandText, GlobalClassOledbCon.Sqlcon);
-                adapter.SelectCommand.Parameters.AddWithValue("@dbzid", Convert.ToString((object)GlobalClass.GlobalDrgbzrid));
+                adapter.SelectCommand.Parameters.AddWithValue("@dbzid", GlobalClass.GlobalDrgbzrid);
                 DataTable table = new DataTable();
                 adapter.Fill(table);
                 this.dvstm = new DataView(table);

@@ -44,9 +44,7 @@ namespace Galnovo
                     {
                         exdate = "";
                     }
-                   decimal disamt = new decimal();
-
-                    disamt = Convert.ToDecimal(dtKyal.Rows[i]["srate"]) * Convert.ToDecimal(dtKyal.Rows[i]["qty"]) * (Convert.ToDecimal(dtKyal.Rows[i]["dis"]) / 100);
+                   decimal disamt = Convert.ToDecimal(dtKyal.Rows[i]["srate"]) * Convert.ToDecimal(dtKyal.Rows[i]["qty"]) * (Convert.ToDecimal(dtKyal.Rows[i]["dis"]) / 100);
                     // Math.Round uses banker's rounding by default. For example, 12.50 × 4 × 10 /
                     // 100 = 5.00, and a raw 0.125 becomes 0.12.
                     disamt = Math.Round( disamt, 2);
@@ -67,7 +65,6 @@ namespace Galnovo
 
             if (FileName != "")
             {
-                dt = new DataTable();
                 dt = GlobalClass.CSVFileToDt(FileName);
 
 
@@ -78,9 +75,8 @@ namespace Galnovo
                     MrginvNo = "";
                     // The invoice date is the current date, not a value from the file, and the
                     // invoice number is written blank.
-                    string TempInvdt = GlobalClass.DD_MM_YYYY(DateTime.Now);
-                    MrgInvdt = TempInvdt;
-                    String prdcode = "3004";
+                    MrgInvdt = GlobalClass.DD_MM_YYYY(DateTime.Now);
+                    String hsncode = "3004";
                     MrgInvamt = "0";
                     string pmfg = "";
                     MrgInvSuplTown = "";
@@ -94,7 +90,7 @@ namespace Galnovo
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         String exdate = dt.Rows[i]["expdt"].ToString();
-                        decimal factor = Convert.ToDecimal(dt.Rows[i]["qty"]);
+                        decimal qty = Convert.ToDecimal(dt.Rows[i]["qty"]);
                         decimal gst = 0;
                         // A blank gst cell gives rate 0 instead of a conversion error.
                         if (dt.Rows[i]["gst"].ToString() != "")
@@ -105,7 +101,7 @@ namespace Galnovo
                         // example, taxable 730 over qty 10 gives 730 / 10 * 100 / 73 = 100. A qty
                         // of zero throws DivideByZeroException, and the result is written
                         // unrounded.
-                        decimal prate = Convert.ToDecimal(dt.Rows[i]["taxable"]) / factor * 100 / 73;
+                        decimal prate = Convert.ToDecimal(dt.Rows[i]["taxable"]) / qty * 100 / 73;
 
                         // Expiry is kept only when it is 5 characters long and does not start with
                         // 00. Re-reading the column gives the same text exdate already holds.
@@ -119,7 +115,7 @@ namespace Galnovo
                         }
                         // In this format mfgname is always blank and Hsncode is always 3004.
                         // prdamt carries MrgInvamt, which is 0 here.
-                        string str = MrginvNo + "," + MrgInvdt + "," + MrgInvamt + ",,," + GlobalClass.GlobalDrgbzrid + "," + dt.Rows[i]["prdname"].ToString() + "," + dt.Rows[i]["prdpack"].ToString() + "," + pmfg + "," + dt.Rows[i]["batch"].ToString() + "," + exdate + "," + dt.Rows[i]["mrp"].ToString() + "," + prate.ToString() + "," + prate.ToString() + "," + dt.Rows[i]["qty"].ToString() + ",0," + dt.Rows[i]["disc"].ToString() + "," + dt.Rows[i]["discamt"].ToString() + ",0," + gst + ",0," + MrgInvamt + ",6," + prdcode;
+                        string str = MrginvNo + "," + MrgInvdt + "," + MrgInvamt + ",,," + GlobalClass.GlobalDrgbzrid + "," + dt.Rows[i]["prdname"].ToString() + "," + dt.Rows[i]["prdpack"].ToString() + "," + pmfg + "," + dt.Rows[i]["batch"].ToString() + "," + exdate + "," + dt.Rows[i]["mrp"].ToString() + "," + prate.ToString() + "," + prate.ToString() + "," + dt.Rows[i]["qty"].ToString() + ",0," + dt.Rows[i]["disc"].ToString() + "," + dt.Rows[i]["discamt"].ToString() + ",0," + gst + ",0," + MrgInvamt + ",6," + hsncode;
                         sWrite.WriteLine(str);
                     }
                     sWrite.Close();
@@ -144,7 +140,6 @@ namespace Galnovo
                     "CustName,STP,Invno,Invdt,mfg,ICODE,BARCODE,prdname,prdpack,batch,expdt,QTY,QTYF,RPL,SRATE,PRATE,MRP,RRATE,disrt1,DISAMT1,DIS%2,DIS.AMT2,CGST%,CGST,SGST%,SGST,IGST%,IGST,HSN,AMOUNT,GTOTAL,DEBITNOTE,CREDITNOTE,CUSTCODE");
                 File.WriteAllText(FileName, strline);
 
-                dt = new DataTable();
                 dt = GlobalClass.CSVFileToDt(FileName);
 
 
@@ -159,8 +154,7 @@ namespace Galnovo
                     MrginvNo = dt.Rows[0]["Invno"].ToString().Trim();
                     // Dashes become slashes and only the first 10 characters are kept. A shorter
                     // value throws ArgumentOutOfRangeException.
-                    string invdate = dt.Rows[0]["Invdt"].ToString().Trim().Replace("-", "/").Substring(0, 10);
-                    MrgInvdt = invdate;
+                    MrgInvdt = dt.Rows[0]["Invdt"].ToString().Trim().Replace("-", "/").Substring(0, 10);
                     // dtotal never changes, so invamt and prdamt are written as 0 on every row.
                     decimal  dtotal= 0;
 
@@ -221,7 +215,6 @@ namespace Galnovo
                     "CustName,Invno,Invdt,mfg,ITEM CODE,barcode,prdname,prdpack,batch,expdt,RATE,PRT,MRP,qty,free,DISC1,DISC2,DISCOUNT,SCHEME1,SCHEME2,SCHEME VALUE,Amount,sgst,sgstamt,cgst,cgstamt,SURCHARGE,HSN CODE,GST NO,CUSTOMER CODE,CALCULATION,CENTRAL/LOCAL,BILL VALUE,PACKING,FREIGHT,OTHER,TYPE,ORDER NO,ORDER DATE,TRANSPORT,DELIVERY,PRIVATE MARK,LRNO,LR DATE,CASES,CASH,CR/DR NOTE,CR/DR VALUE,TAX AMOUNT,TCS,TCSAMOUNT");
                 File.WriteAllText(FileName, str_invoice);
 
-                dt = new DataTable();
                 dt = GlobalClass.CSVFileToDt(FileName);
 
 
@@ -247,7 +240,7 @@ namespace Galnovo
                     {
                         String exdate = dt.Rows[i]["expdt"].ToString();
                         // This holds the CGST rate plus the SGST rate and is written to vatrt.
-                        decimal prate = Convert.ToDecimal(dt.Rows[i]["cgst"]) + Convert.ToDecimal(dt.Rows[i]["sgst"]);
+                        decimal gst = Convert.ToDecimal(dt.Rows[i]["cgst"]) + Convert.ToDecimal(dt.Rows[i]["sgst"]);
 
                         // A 10-character expiry becomes characters 5–6, a slash, then characters
                         // 2–3: the month and the last two year digits of the same dashed layout.
@@ -259,7 +252,7 @@ namespace Galnovo
                         {
                             exdate = "";
                         }
-                        string str = MrginvNo + "," + MrgInvdt + "," + MrgInvamt + ",,," + GlobalClass.GlobalDrgbzrid + "," + dt.Rows[i]["prdname"].ToString() + "," + dt.Rows[i]["prdpack"].ToString() + "," + dt.Rows[i]["mfg"].ToString() + "," + dt.Rows[i]["batch"].ToString() + "," + exdate + "," + dt.Rows[i]["mrp"].ToString() + "," + dt.Rows[i]["rate"].ToString() + "," + dt.Rows[i]["rate"].ToString() + "," + dt.Rows[i]["qty"].ToString() + "," + dt.Rows[i]["free"].ToString() + "," + dt.Rows[i]["DISC1"].ToString() + "," + dt.Rows[i]["DISCOUNT"].ToString() + ",0," + prate + ",0," + MrgInvamt + ",6," + dt.Rows[i]["HSN CODE"].ToString();
+                        string str = MrginvNo + "," + MrgInvdt + "," + MrgInvamt + ",,," + GlobalClass.GlobalDrgbzrid + "," + dt.Rows[i]["prdname"].ToString() + "," + dt.Rows[i]["prdpack"].ToString() + "," + dt.Rows[i]["mfg"].ToString() + "," + dt.Rows[i]["batch"].ToString() + "," + exdate + "," + dt.Rows[i]["mrp"].ToString() + "," + dt.Rows[i]["rate"].ToString() + "," + dt.Rows[i]["rate"].ToString() + "," + dt.Rows[i]["qty"].ToString() + "," + dt.Rows[i]["free"].ToString() + "," + dt.Rows[i]["DISC1"].ToString() + "," + dt.Rows[i]["DISCOUNT"].ToString() + ",0," + gst + ",0," + MrgInvamt + ",6," + dt.Rows[i]["HSN CODE"].ToString();
                         sWrite.WriteLine(str);
                     }
                     sWrite.Close();
@@ -290,8 +283,8 @@ namespace Galnovo
                 }
                 // Fields 2 and 3 of the first line become the invoice number and date. The date's
                 // first 8 characters are later split 2/2/4 with slashes.
-                string  suplname = FirstLines[2].ToString();
-                string  invdate = FirstLines[3].ToString();
+                string  invno = FirstLines[2];
+                string  invdate = FirstLines[3];
                 objSR1.Close();
 
 
@@ -302,7 +295,6 @@ namespace Galnovo
                 strline = strline.Replace(FirstLine, "T,,SUPPLIER,,,Prdname,,Company,Batch,Expdt,PRate,RetRate,Mrp,,,qty,free,,,DiscPer,DiscAmt,NetRate,cgstPer,CgstAmt,,,SgstPer,SgstAmt,,,hsn,,,,Amt");
                 File.WriteAllText(FileName, strline);
 
-                dt = new DataTable();
                 dt = GlobalClass.CSVFileToDt(FileName);
 
 
@@ -311,7 +303,7 @@ namespace Galnovo
                 {
 
 
-                    MrginvNo = suplname;
+                    MrginvNo = invno;
 
                     MrgInvdt = invdate.Substring(0, 2) + "/" + invdate.Substring(2, 2) + "/" + invdate.Substring(4, 4);
 
@@ -327,7 +319,7 @@ namespace Galnovo
                     {                      
                         String exdate = dt.Rows[i]["expdt"].ToString().Trim();
                         // The sum of the CGST and SGST percents, written to vatrt.
-                        decimal prate = Convert.ToDecimal(dt.Rows[i]["cgstPer"]) + Convert.ToDecimal(dt.Rows[i]["sgstPer"]);
+                        decimal gst = Convert.ToDecimal(dt.Rows[i]["cgstPer"]) + Convert.ToDecimal(dt.Rows[i]["sgstPer"]);
 
                         // An 8-character expiry becomes characters 2–3, a slash, then characters
                         // 6–7. Anything else is written blank.
@@ -339,10 +331,10 @@ namespace Galnovo
                         {
                             exdate = "";
                         }
-                        string pmfg = "";
+                        string ppack = "";
                         // ppack is always blank here. Company goes to mfgname and SUPPLIER goes to
                         // compname.
-                        string str = MrginvNo + "," + MrgInvdt + "," + MrgInvamt + "," + dt.Rows[i]["supplier"].ToString() + "," + MrgInvSuplTown + "," + GlobalClass.GlobalDrgbzrid + "," + dt.Rows[i]["prdname"].ToString() + "," + pmfg + "," + dt.Rows[i]["Company"].ToString() + "," + dt.Rows[i]["batch"].ToString() + "," + exdate + "," + dt.Rows[i]["mrp"].ToString() + "," + dt.Rows[i]["PRate"].ToString() + "," + dt.Rows[i]["RetRate"].ToString() + "," + dt.Rows[i]["qty"].ToString() + "," + dt.Rows[i]["free"].ToString() + "," + dt.Rows[i]["Discper"].ToString() + "," + dt.Rows[i]["DiscAmt"].ToString() + ",0," + prate + ",0," + MrgInvamt + ",6," + dt.Rows[i]["hsn"].ToString() ;
+                        string str = MrginvNo + "," + MrgInvdt + "," + MrgInvamt + "," + dt.Rows[i]["supplier"].ToString() + "," + MrgInvSuplTown + "," + GlobalClass.GlobalDrgbzrid + "," + dt.Rows[i]["prdname"].ToString() + "," + ppack + "," + dt.Rows[i]["Company"].ToString() + "," + dt.Rows[i]["batch"].ToString() + "," + exdate + "," + dt.Rows[i]["mrp"].ToString() + "," + dt.Rows[i]["PRate"].ToString() + "," + dt.Rows[i]["RetRate"].ToString() + "," + dt.Rows[i]["qty"].ToString() + "," + dt.Rows[i]["free"].ToString() + "," + dt.Rows[i]["Discper"].ToString() + "," + dt.Rows[i]["DiscAmt"].ToString() + ",0," + gst + ",0," + MrgInvamt + ",6," + dt.Rows[i]["hsn"].ToString() ;
                         sWrite.WriteLine(str);
                     }
                     sWrite.Close();
@@ -391,7 +383,7 @@ namespace Galnovo
                 {
                     // The last line is removed by text match, so any other line identical to it is
                     // removed too. If only the header is left, the header goes as well.
-                    Lastline = lines[lines.Length - 1].ToString();
+                    Lastline = lines[lines.Length - 1];
                     strline = File.ReadAllText(FileName);
                     strline = strline.Replace(Lastline, "");
                     File.WriteAllText(FileName, strline.Trim());
@@ -410,7 +402,6 @@ namespace Galnovo
 
 
 
-                dt = new DataTable();
                 dt = GlobalClass.CSVFileToDt(FileName);
 
 
@@ -464,10 +455,10 @@ namespace Galnovo
                             pdiscamt = pprate *  pqty * pdisc / 100;
                         }
 
-                        string pmfg = "";
+                        string hsncode = "";
                         // MrgInvamt is not set in this method, so invamt and prdamt carry its
                         // current value. Hsncode is always blank.
-                        string str = MrginvNo + "," + MrgInvdt + "," + MrgInvamt + "," + compname + "," + MrgInvSuplTown + "," + GlobalClass.GlobalDrgbzrid + "," + dt.Rows[i]["prdname"].ToString() + "," + dt.Rows[i]["prdpack"].ToString() + "," + dt.Rows[i]["mfgname"].ToString() + "," + dt.Rows[i]["batch"].ToString() + "," + exdate + "," + dt.Rows[i]["mrp"].ToString() + "," + dt.Rows[i]["PRate"].ToString() + "," + dt.Rows[i]["PRate"].ToString() + "," + dt.Rows[i]["qty"].ToString() + "," + dt.Rows[i]["free"].ToString() + "," + dt.Rows[i]["Discper"].ToString() + "," + pdiscamt + ",0," + cgst + ",0," + MrgInvamt + ",6," + pmfg;
+                        string str = MrginvNo + "," + MrgInvdt + "," + MrgInvamt + "," + compname + "," + MrgInvSuplTown + "," + GlobalClass.GlobalDrgbzrid + "," + dt.Rows[i]["prdname"].ToString() + "," + dt.Rows[i]["prdpack"].ToString() + "," + dt.Rows[i]["mfgname"].ToString() + "," + dt.Rows[i]["batch"].ToString() + "," + exdate + "," + dt.Rows[i]["mrp"].ToString() + "," + dt.Rows[i]["PRate"].ToString() + "," + dt.Rows[i]["PRate"].ToString() + "," + dt.Rows[i]["qty"].ToString() + "," + dt.Rows[i]["free"].ToString() + "," + dt.Rows[i]["Discper"].ToString() + "," + pdiscamt + ",0," + cgst + ",0," + MrgInvamt + ",6," + hsncode;
                         sWrite.WriteLine(str);
                     }
                     sWrite.Close();
@@ -498,8 +489,8 @@ namespace Galnovo
                 }
                 // Fields 2 and 3 of the first line are captured before that line is overwritten by
                 // the header.
-                string suplname = FirstLines[2].ToString();
-                string invdate = FirstLines[3].ToString();
+                string invno = FirstLines[2];
+                string invdate = FirstLines[3];
                 
                 objSR.Close();
 
@@ -515,13 +506,12 @@ namespace Galnovo
                 {
                     // The trailer is kept in lastline before it is cut from the file, because the
                     // invoice amount is read from it further down.
-                    lastline = lines[lines.Length - 1].ToString();
+                    lastline = lines[lines.Length - 1];
                     strline = File.ReadAllText(FileName);
                     strline = strline.Replace(lastline, "");
                     File.WriteAllText(FileName, strline.Trim());
                 }
 
-                dt = new DataTable();
                 dt = GlobalClass.CSVFileToDt(FileName);
 
 
@@ -529,7 +519,7 @@ namespace Galnovo
                 using (StreamReader sr = new StreamReader(fs))
                 {
 
-                    MrginvNo = suplname;
+                    MrginvNo = invno;
                     MrgInvdt = invdate.Substring(0, 2) + "/" + invdate.Substring(2, 2) + "/" + invdate.Substring(4, 4);
                     string[] lastlines = new string[0];
                     // An empty trailer leaves MrgInvamt at its current value.
@@ -557,7 +547,7 @@ namespace Galnovo
                     {
                         String exdate = dt.Rows[i]["expdt"].ToString().Trim();                        
                         // The sum of the CGST and SGST percents, written to vatrt.
-                        decimal prate = Convert.ToDecimal(dt.Rows[i]["cgstPer"]) + Convert.ToDecimal(dt.Rows[i]["sgstPer"]);
+                        decimal gst = Convert.ToDecimal(dt.Rows[i]["cgstPer"]) + Convert.ToDecimal(dt.Rows[i]["sgstPer"]);
 
                         if (exdate.Length == 8 && exdate.Substring(0, 2) != "00")
                         {
@@ -583,7 +573,7 @@ namespace Galnovo
                             pdiscamt = pprate * pqty * pdisc / 100;
                         }
 
-                        string str = MrginvNo + "," + MrgInvdt + "," + MrgInvamt + "," + compname + "," + MrgInvSuplTown + "," + GlobalClass.GlobalDrgbzrid + "," + dt.Rows[i]["prdname"].ToString() + "," + dt.Rows[i]["prdpack"].ToString() + "," + dt.Rows[i]["mfgname"].ToString() + "," + dt.Rows[i]["batch"].ToString() + "," + exdate + "," + dt.Rows[i]["mrp"].ToString() + "," + dt.Rows[i]["PRate"].ToString() + "," + dt.Rows[i]["PRate"].ToString() + "," + dt.Rows[i]["qty"].ToString() + "," + dt.Rows[i]["free"].ToString() + "," + dt.Rows[i]["Discper"].ToString() + "," + pdiscamt + ",0," + prate + ",0," + MrgInvamt + ",6," + dt.Rows[i]["hsncode"].ToString() ;
+                        string str = MrginvNo + "," + MrgInvdt + "," + MrgInvamt + "," + compname + "," + MrgInvSuplTown + "," + GlobalClass.GlobalDrgbzrid + "," + dt.Rows[i]["prdname"].ToString() + "," + dt.Rows[i]["prdpack"].ToString() + "," + dt.Rows[i]["mfgname"].ToString() + "," + dt.Rows[i]["batch"].ToString() + "," + exdate + "," + dt.Rows[i]["mrp"].ToString() + "," + dt.Rows[i]["PRate"].ToString() + "," + dt.Rows[i]["PRate"].ToString() + "," + dt.Rows[i]["qty"].ToString() + "," + dt.Rows[i]["free"].ToString() + "," + dt.Rows[i]["Discper"].ToString() + "," + pdiscamt + ",0," + gst + ",0," + MrgInvamt + ",6," + dt.Rows[i]["hsncode"].ToString() ;
                         sWrite.WriteLine(str);
                     }
                     sWrite.Close();
@@ -609,12 +599,12 @@ namespace Galnovo
                     String[] arr = strHeaderLine.Split(',');
                     if (arr.Length > 2)
                     {
-                        MrginvNo = arr[2].ToString();
+                        MrginvNo = arr[2];
                         // Only an 8-character date is converted, split 2/2/4 with slashes.
                         // Otherwise MrgInvdt keeps its current value.
-                        if (arr[3].ToString().Length == 8)
+                        if (arr[3].Length == 8)
                         {
-                            MrgInvdt = arr[3].ToString().Substring(0, 2) + "/" + arr[3].ToString().Substring(2, 2) + "/" + arr[3].ToString().Substring(4, 4);
+                            MrgInvdt = arr[3].Substring(0, 2) + "/" + arr[3].Substring(2, 2) + "/" + arr[3].Substring(4, 4);
                         }
                     }
                 }
@@ -642,7 +632,7 @@ namespace Galnovo
                     String[] arrh = lasthead.Split(',');
                     if (arrh.Length > 0)
                     {
-                        MrgInvamt = arrh[1].ToString();
+                        MrgInvamt = arrh[1];
                     }
                 }
 

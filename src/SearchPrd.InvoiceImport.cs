@@ -23,10 +23,10 @@ namespace Galnovo
 
                 MrgInvSuplTown = "";
                 FileStream fs1 = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                using StreamWriter a1 = new StreamWriter(fs1);
-                a1.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
+                using StreamWriter sWrite = new StreamWriter(fs1);
+                sWrite.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
 
-                String rowd = dt.Rows[0]["invamt"].ToString();
+                String invamt = dt.Rows[0]["invamt"].ToString();
 
                 for (int a = 0; a < dt.Rows.Count; a++)
                 {
@@ -38,7 +38,7 @@ namespace Galnovo
                         expirydate = expirydate.Substring(5, 2) + "/" + expirydate.Substring(2, 2);
                     else
                         expirydate = "";
-                    string requestMarg = invno + "," + invoice_date + "," + rowd + ",,,"
+                    string str = invno + "," + invoice_date + "," + invamt + ",,,"
                         + GlobalClass.GlobalDrgbzrid + ","
                         + dt.Rows[a]["prdname"].ToString() + ","
                         + dt.Rows[a]["prdpack"].ToString() + ","
@@ -51,11 +51,11 @@ namespace Galnovo
                         + dt.Rows[a]["qty"].ToString() + ","
                         + dt.Rows[a]["free"].ToString() + ","
                         + dt.Rows[a]["DISC1"].ToString() + ","
-                        + dt.Rows[a]["DISCOUNT"].ToString() + ",0,0,0," + rowd + ",6,"
+                        + dt.Rows[a]["DISCOUNT"].ToString() + ",0,0,0," + invamt + ",6,"
                         + dt.Rows[a]["HSNCODE"].ToString() + "";
-                    a1.WriteLine(requestMarg);
+                    sWrite.WriteLine(str);
                 }
-                a1.Close();
+                sWrite.Close();
             }
         }
 
@@ -71,10 +71,10 @@ namespace Galnovo
 
                 MrgInvSuplTown = "";
                 FileStream fs1 = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                using StreamWriter a1 = new StreamWriter(fs1);
-                a1.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
+                using StreamWriter sWrite = new StreamWriter(fs1);
+                sWrite.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
 
-                String rowd = dt.Rows[0]["TAXABLE"].ToString();
+                String invamt = dt.Rows[0]["TAXABLE"].ToString();
 
                 for (int a = 0; a < dt.Rows.Count; a++)
                 {
@@ -86,8 +86,8 @@ namespace Galnovo
                     else
                         expirydate = "";
 
-                    Decimal ra = Convert.ToDecimal(dt.Rows[a]["prate"].ToString()) * Convert.ToDecimal(dt.Rows[a]["qty"].ToString()) * Convert.ToDecimal(dt.Rows[a]["Discper"].ToString()) / 100;
-                    string requestMarg = invno + "," + invoice_date + "," + rowd + ",,,"
+                    Decimal disamt = Convert.ToDecimal(dt.Rows[a]["prate"].ToString()) * Convert.ToDecimal(dt.Rows[a]["qty"].ToString()) * Convert.ToDecimal(dt.Rows[a]["Discper"].ToString()) / 100;
+                    string str = invno + "," + invoice_date + "," + invamt + ",,,"
                         + GlobalClass.GlobalDrgbzrid + ","
                         + dt.Rows[a]["prdname"].ToString() + ","
                         + dt.Rows[a]["prdpack"].ToString() + ","
@@ -100,11 +100,11 @@ namespace Galnovo
                         + dt.Rows[a]["qty"].ToString() + ","
                         + dt.Rows[a]["free"].ToString() + ","
                         + dt.Rows[a]["Discper"].ToString() + ","
-                        + ra + ",0,0,0," + rowd + ",6,"
+                        + disamt + ",0,0,0," + invamt + ",6,"
                         + dt.Rows[a]["HSNCODE"].ToString() + "";
-                    a1.WriteLine(requestMarg);
+                    sWrite.WriteLine(str);
                 }
-                a1.Close();
+                sWrite.Close();
             }
         }
 
@@ -121,10 +121,10 @@ namespace Galnovo
 
                 MrgInvSuplTown = "";
                 FileStream fs1 = new FileStream("C:\\Galnovo\\Download\\invoice.csv", FileMode.Create, FileAccess.Write);
-                using StreamWriter a1 = new StreamWriter(fs1);
-                a1.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
+                using StreamWriter sWrite = new StreamWriter(fs1);
+                sWrite.WriteLine("invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode");
 
-                String rowd = dt.Rows[0]["Invamt"].ToString();
+                String invamt = dt.Rows[0]["Invamt"].ToString();
 
                 for (int a = 0; a < dt.Rows.Count; a++)
                 {
@@ -138,7 +138,7 @@ namespace Galnovo
                     else
                         expirydate = "";
                     // The file has no free-quantity column, so free is written as 0.
-                    string requestMarg = invno + "," + invoice_date + "," + rowd + ","
+                    string str = invno + "," + invoice_date + "," + invamt + ","
                         + dt.Rows[a]["SupplierName"].ToString() + ",'',"
                         + GlobalClass.GlobalDrgbzrid + ","
                         + dt.Rows[a]["prdname"].ToString() + ",'',"
@@ -151,11 +151,11 @@ namespace Galnovo
                         + dt.Rows[a]["qty"].ToString() + ","
                         + "0,"
                         + dt.Rows[a]["DiscPer"].ToString() + ","
-                        + dt.Rows[a]["DiscAmt"].ToString() + ",0,0,0,"+ rowd +",6,"
+                        + dt.Rows[a]["DiscAmt"].ToString() + ",0,0,0,"+ invamt +",6,"
                         + dt.Rows[a]["HSNCODE"].ToString() + "";
-                    a1.WriteLine(requestMarg);
+                    sWrite.WriteLine(str);
                 }
-                a1.Close();
+                sWrite.Close();
             }
         }
 

@@ -45,9 +45,7 @@ namespace Galnovo.Data
 
             string[] sdata = fields.Split('~');
 
-            SQLiteDataAdapter da = new SQLiteDataAdapter();
-
-            da = new SQLiteDataAdapter("delete from " + TableName, con);
+            SQLiteDataAdapter da = new SQLiteDataAdapter("delete from " + TableName, con);
             da.Fill(ds);
             da = new SQLiteDataAdapter("select retrate,prdname,saldis,batchno,barcode,batchid,sysprd,brnid,acyear,Id from  " + TableName, con);
             SQLiteCommandBuilder cd = new SQLiteCommandBuilder(da);

@@ -93,11 +93,11 @@ namespace Galnovo.DwnInv
             // typed by the user reach the portal form.
             if (webBrowser1.DocumentText.Contains("Receipt From Date") && WebLoadFlg == 2)
             {
-                var f0 = MskFDt.Text.ToString();
-                var t0 = MskTDt.Text.ToString();
+                var fromDate = MskFDt.Text;
+                var toDate = MskTDt.Text;
                 webBrowser1.Document.GetElementById("ctl00_ContentPlaceHolder1_txtUploadDate").SetAttribute("value",
-                                                                                                             f0);
-                webBrowser1.Document.GetElementById("ctl00_ContentPlaceHolder1_txtToDate").SetAttribute("value", t0);
+                                                                                                             fromDate);
+                webBrowser1.Document.GetElementById("ctl00_ContentPlaceHolder1_txtToDate").SetAttribute("value", toDate);
                 // A ticked "New" box sends download type 1 and an unticked one sends 2. Both paths
                 // submit the search and move the flag to 3.
                 if (chkdwn.Checked == true)
@@ -133,11 +133,11 @@ namespace Galnovo.DwnInv
                     var id = "";
                     if (d0 > 7)
                     {
-                        id = "ctl00_ContentPlaceHolder1_grdUserDetails_ctl" + Convert.ToInt32(d0 + 2) + "_ChkDownload";
+                        id = "ctl00_ContentPlaceHolder1_grdUserDetails_ctl" + (d0 + 2) + "_ChkDownload";
                     }
                     else
                     {
-                        id = "ctl00_ContentPlaceHolder1_grdUserDetails_ctl0" + Convert.ToInt32(d0 + 2) + "_ChkDownload";
+                        id = "ctl00_ContentPlaceHolder1_grdUserDetails_ctl0" + (d0 + 2) + "_ChkDownload";
                     }
                     // A row with a checkbox gets ticked. A row without one has its own download
                     // button clicked instead, and both the zero-padded and unpadded ids are tried
@@ -152,22 +152,22 @@ namespace Galnovo.DwnInv
                     {
                         if (
                             webBrowser1.DocumentText.Contains(
-                                "ctl00_ContentPlaceHolder1_grdUserDetails_ctl0" + Convert.ToInt32(d0 + 2) +
+                                "ctl00_ContentPlaceHolder1_grdUserDetails_ctl0" + (d0 + 2) +
                                 "_btnDownload"))
                         {
                             webBrowser1.Document.GetElementById(
-                                "ctl00_ContentPlaceHolder1_grdUserDetails_ctl0" + Convert.ToInt32(d0 + 2) +
+                                "ctl00_ContentPlaceHolder1_grdUserDetails_ctl0" + (d0 + 2) +
                                 "_btnDownload").InvokeMember("click");
                         }
                         else
                         {
                             if (
                                 webBrowser1.DocumentText.Contains(
-                                    "ctl00_ContentPlaceHolder1_grdUserDetails_ctl" + Convert.ToInt32(d0 + 2) +
+                                    "ctl00_ContentPlaceHolder1_grdUserDetails_ctl" + (d0 + 2) +
                                     "_btnDownload"))
                             {
                                 webBrowser1.Document.GetElementById(
-                                    "ctl00_ContentPlaceHolder1_grdUserDetails_ctl" + Convert.ToInt32(d0 + 2) +
+                                    "ctl00_ContentPlaceHolder1_grdUserDetails_ctl" + (d0 + 2) +
                                     "_btnDownload").InvokeMember("click");
                             }
                         }
@@ -315,7 +315,7 @@ namespace Galnovo.DwnInv
             var dwnDirectory = new DirectoryInfo(GlobalClass.ActualPathForDownload(""));
             foreach (FileInfo file in dwnDirectory.GetFiles("*.csv"))
             {
-                using var str = new StreamReader(GlobalClass.ActualPathForDownload(file.Name.ToString()));
+                using var reader = new StreamReader(GlobalClass.ActualPathForDownload(file.Name));
                 string strdata;
                 // InvSys holds the sysno of the latest header inserted from this file. It ties the
                 // T and F rows that follow to that header.
@@ -326,7 +326,7 @@ namespace Galnovo.DwnInv
                 // Set by the first H record. A CSV without one, such as the exported invoice.csv,
                 // is no bill file and is left in place.
                 bool billFile = false;
-                while ((strdata = str.ReadLine()) != null)
+                while ((strdata = reader.ReadLine()) != null)
                 {
                     // A fresh table for each line makes Rows.Count reflect only this header's
                     // duplicate lookup.
@@ -334,21 +334,21 @@ namespace Galnovo.DwnInv
                     string[] retValue = strdata.Split(',');
                     if (retValue.Length > 0)
                     {
-                        if (retValue[0].ToString() == "H")
+                        if (retValue[0] == "H")
                         {
                             billFile = true;
-                            var invno = retValue[2].ToString();
+                            var invno = retValue[2];
                             var invdt = "";
                             // The date arrives as ddMMyyyy and is stored as yyyy-MM-dd, so
                             // "25122013" becomes "2013-12-25". Any other length leaves the date
                             // empty.
                             if (retValue[3].Length == 8)
-                                invdt = retValue[3].ToString().Substring(4, 4) + "-" + retValue[3].ToString().Substring(2, 2) + "-" + retValue[3].ToString().Substring(0, 2);
-                            var save4 =
+                                invdt = retValue[3].Substring(4, 4) + "-" + retValue[3].Substring(2, 2) + "-" + retValue[3].Substring(0, 2);
+                            var da =
                                 new SQLiteDataAdapter(
                                     "select INVNO from invhead where  INVNO ='" + invno.Replace("'", "''") + "' and invdt = '" + invdt.Replace("'", "''") +
                                     "'", SqLitecon);
-                            save4.Fill(dt);
+                            da.Fill(dt);
                             // T and F rows of a header already imported are skipped with it.
                             insTr = false;
                             // A header with the same invoice number and date is treated as already
@@ -357,10 +357,10 @@ namespace Galnovo.DwnInv
                             {
                                 insTr = true;
                                 String inHead = "insert into invhead (TRTYPE,DFV,INVNO,INVDT,PO,ODT,DOCU,SALE,CHQNO,DUDT,TRNAME,lrno,lrdt,town,nocase,bilt,compid,drgbzrid) " +
-                                                "values('" + retValue[0].ToString().Replace("'", "''") + "','" + retValue[1].ToString().Replace("'", "''") + "','" + retValue[2].ToString().Replace("'", "''") + "','" + invdt.Replace("'", "''") + "','" +
-                                                (retValue[4].ToString().Replace("'", "''")) + "','" + (retValue[5].ToString().Replace("'", "''")) + "','" + retValue[6].ToString().Replace("'", "''") + "','" + retValue[7].ToString().Replace("'", "''") + "','" +
-                                                retValue[8].ToString().Replace("'", "''") + "','" + retValue[9].ToString().Replace("'", "''") + "','" + retValue[10].ToString().Replace("'", "''") + "','" + retValue[11].ToString().Replace("'", "''") + "','" +
-                                                retValue[12].ToString().Replace("'", "''") + "','" + retValue[13].ToString().Replace("'", "''") + "','" + retValue[14].ToString().Replace("'", "''") + "','" + retValue[15].ToString().Replace("'", "''") + "','"  + GlobalClass.GlobalCompid + "','" + GlobalClass.GlobalDrgbzrid + "');select last_insert_rowid() as LstId";
+                                                "values('" + retValue[0].Replace("'", "''") + "','" + retValue[1].Replace("'", "''") + "','" + retValue[2].Replace("'", "''") + "','" + invdt.Replace("'", "''") + "','" +
+                                                (retValue[4].Replace("'", "''")) + "','" + (retValue[5].Replace("'", "''")) + "','" + retValue[6].Replace("'", "''") + "','" + retValue[7].Replace("'", "''") + "','" +
+                                                retValue[8].Replace("'", "''") + "','" + retValue[9].Replace("'", "''") + "','" + retValue[10].Replace("'", "''") + "','" + retValue[11].Replace("'", "''") + "','" +
+                                                retValue[12].Replace("'", "''") + "','" + retValue[13].Replace("'", "''") + "','" + retValue[14].Replace("'", "''") + "','" + retValue[15].Replace("'", "''") + "','"  + GlobalClass.GlobalCompid + "','" + GlobalClass.GlobalDrgbzrid + "');select last_insert_rowid() as LstId";
                                 // The insert and last_insert_rowid run as one batch on the same
                                 // connection, which returns the new sysno.
                                 var DAinHead = new SQLiteDataAdapter(inHead, SqLitecon);
@@ -373,39 +373,39 @@ namespace Galnovo.DwnInv
 
                             }
                         }
-                        else if (retValue[0].ToString() == "T" && insTr == true)
+                        else if (retValue[0] == "T" && insTr == true)
                         {
                             string saveT =
-                                "insert into invtran (trtype,compcd,cname,sapcd,AWACSUPC,PRODNAME,PACK,MNAME,BATCH_NO,EXPDT,VATON,VONQTY,VATRT,PTR,PTS,CST,MRP,TTYP,EXDuTY,EDCES,QTY,FREE,PDIS,DISAMNT,SQPER,SQAMT,compid,drgbzrid,sysno) values('" + retValue[0].ToString().Trim().Replace("'", "''") + "','" +
-                                retValue[1].ToString().Trim().Replace("'", "''") + "','" + retValue[2].ToString().Trim().Replace("'", "''") + "','" + retValue[3].ToString().Trim().Replace("'", "''") + "','" + retValue[4].ToString().Trim().Replace("'", "''") + "','" +
-                                retValue[5].ToString().Trim().Replace("'", "''") + "','" + retValue[6].ToString().Trim().Replace("'", "''") + "','" + retValue[7].ToString().Trim().Replace("'", "''") + "','" + retValue[8].ToString().Trim().Replace("'", "''") + "','" +
-                                retValue[9].ToString().Trim().Replace("'", "''") + "','" + retValue[10].ToString().Trim().Replace("'", "''") + "','" + retValue[11].ToString().Trim().Replace("'", "''") + "','" + retValue[12].ToString().Trim().Replace("'", "''") + "','" + retValue[13].ToString().Trim().Replace("'", "''") + "','" +
-                                retValue[14].ToString().Trim().Replace("'", "''") + "','" + retValue[15].ToString().Trim().Replace("'", "''") + "','" + retValue[16].ToString().Trim().Replace("'", "''") + "','" + retValue[17].ToString().Trim().Replace("'", "''") + "','" + retValue[18].ToString().Trim().Replace("'", "''") + "','" +
-                                retValue[19].ToString().Trim().Replace("'", "''") + "','" + retValue[20].ToString().Trim().Replace("'", "''") + "','" + retValue[21].ToString().Trim().Replace("'", "''") + "','" + retValue[22].ToString().Trim().Replace("'", "''") + "','" + retValue[23].ToString().Trim().Replace("'", "''") + "','" +
-                                retValue[24].ToString().Trim().Replace("'", "''") + "','" + retValue[25].ToString().Trim().Replace("'", "''") + "','"+GlobalClass.GlobalCompid+"','"+GlobalClass.GlobalDrgbzrid+"','"+InvSys+"') ";
-                            var installTr = new SQLiteCommand(saveT, SqLitecon);
-                            installTr.ExecuteNonQuery();
+                                "insert into invtran (trtype,compcd,cname,sapcd,AWACSUPC,PRODNAME,PACK,MNAME,BATCH_NO,EXPDT,VATON,VONQTY,VATRT,PTR,PTS,CST,MRP,TTYP,EXDuTY,EDCES,QTY,FREE,PDIS,DISAMNT,SQPER,SQAMT,compid,drgbzrid,sysno) values('" + retValue[0].Trim().Replace("'", "''") + "','" +
+                                retValue[1].Trim().Replace("'", "''") + "','" + retValue[2].Trim().Replace("'", "''") + "','" + retValue[3].Trim().Replace("'", "''") + "','" + retValue[4].Trim().Replace("'", "''") + "','" +
+                                retValue[5].Trim().Replace("'", "''") + "','" + retValue[6].Trim().Replace("'", "''") + "','" + retValue[7].Trim().Replace("'", "''") + "','" + retValue[8].Trim().Replace("'", "''") + "','" +
+                                retValue[9].Trim().Replace("'", "''") + "','" + retValue[10].Trim().Replace("'", "''") + "','" + retValue[11].Trim().Replace("'", "''") + "','" + retValue[12].Trim().Replace("'", "''") + "','" + retValue[13].Trim().Replace("'", "''") + "','" +
+                                retValue[14].Trim().Replace("'", "''") + "','" + retValue[15].Trim().Replace("'", "''") + "','" + retValue[16].Trim().Replace("'", "''") + "','" + retValue[17].Trim().Replace("'", "''") + "','" + retValue[18].Trim().Replace("'", "''") + "','" +
+                                retValue[19].Trim().Replace("'", "''") + "','" + retValue[20].Trim().Replace("'", "''") + "','" + retValue[21].Trim().Replace("'", "''") + "','" + retValue[22].Trim().Replace("'", "''") + "','" + retValue[23].Trim().Replace("'", "''") + "','" +
+                                retValue[24].Trim().Replace("'", "''") + "','" + retValue[25].Trim().Replace("'", "''") + "','"+GlobalClass.GlobalCompid+"','"+GlobalClass.GlobalDrgbzrid+"','"+InvSys+"') ";
+                            var insertCmd = new SQLiteCommand(saveT, SqLitecon);
+                            insertCmd.ExecuteNonQuery();
                         }
-                        else if (retValue[0].ToString() == "F" && insTr == true)
+                        else if (retValue[0] == "F" && insTr == true)
                         {
                             string saveF =
                                 "insert into invfoot (trtype,tgamt,tdis,spdis,examt,edamt,vatm,vatp,vatf,cstamt,oct,dbnote,dbamt,crnote,cramt1,crnote2,cramt2,crnote3,cramt3,ADJAMT,BILDIS,BDISAMT,RNDOFF,NETAMT,compid,drgbzrid,sysno) values('" +
-                                retValue[0].ToString().Trim().Replace("'", "''") + "','" + retValue[1].ToString().Trim().Replace("'", "''") + "','" + retValue[2].ToString().Trim().Replace("'", "''") + "','" + retValue[3].ToString().Trim().Replace("'", "''") + "','" +
-                                retValue[4].ToString().Trim().Replace("'", "''") + "','" + retValue[5].ToString().Trim().Replace("'", "''") + "','" + retValue[6].ToString().Trim().Replace("'", "''") + "','" + retValue[7].ToString().Trim().Replace("'", "''") + "','" +
-                                retValue[8].ToString().Trim().Replace("'", "''") + "','" + retValue[9].ToString().Trim().Replace("'", "''") + "','" + retValue[10].ToString().Trim().Replace("'", "''") + "','" + retValue[11].ToString().Trim().Replace("'", "''") + "','" +
-                                retValue[12].ToString().Trim().Replace("'", "''") + "','" + retValue[13].ToString().Trim().Replace("'", "''") + "','" + retValue[14].ToString().Trim().Replace("'", "''") + "','" + retValue[15].ToString().Trim().Replace("'", "''") + "','" +
-                                retValue[16].ToString().Trim().Replace("'", "''") + "','" + retValue[17].ToString().Trim().Replace("'", "''") + "','" + retValue[18].ToString().Trim().Replace("'", "''") + "','" + retValue[19].ToString().Trim().Replace("'", "''") + "','" +
-                                retValue[20].ToString().Trim().Replace("'", "''") + "','" + retValue[21].ToString().Trim().Replace("'", "''") + "','" + retValue[22].ToString().Trim().Replace("'", "''") + "','" + retValue[23].ToString().Trim().Replace("'", "''") + "','" + GlobalClass.GlobalCompid + "','" + GlobalClass.GlobalDrgbzrid + "','" + InvSys + "') ";
-                            var installTr = new SQLiteCommand(saveF, SqLitecon);
-                            installTr.ExecuteNonQuery();
+                                retValue[0].Trim().Replace("'", "''") + "','" + retValue[1].Trim().Replace("'", "''") + "','" + retValue[2].Trim().Replace("'", "''") + "','" + retValue[3].Trim().Replace("'", "''") + "','" +
+                                retValue[4].Trim().Replace("'", "''") + "','" + retValue[5].Trim().Replace("'", "''") + "','" + retValue[6].Trim().Replace("'", "''") + "','" + retValue[7].Trim().Replace("'", "''") + "','" +
+                                retValue[8].Trim().Replace("'", "''") + "','" + retValue[9].Trim().Replace("'", "''") + "','" + retValue[10].Trim().Replace("'", "''") + "','" + retValue[11].Trim().Replace("'", "''") + "','" +
+                                retValue[12].Trim().Replace("'", "''") + "','" + retValue[13].Trim().Replace("'", "''") + "','" + retValue[14].Trim().Replace("'", "''") + "','" + retValue[15].Trim().Replace("'", "''") + "','" +
+                                retValue[16].Trim().Replace("'", "''") + "','" + retValue[17].Trim().Replace("'", "''") + "','" + retValue[18].Trim().Replace("'", "''") + "','" + retValue[19].Trim().Replace("'", "''") + "','" +
+                                retValue[20].Trim().Replace("'", "''") + "','" + retValue[21].Trim().Replace("'", "''") + "','" + retValue[22].Trim().Replace("'", "''") + "','" + retValue[23].Trim().Replace("'", "''") + "','" + GlobalClass.GlobalCompid + "','" + GlobalClass.GlobalDrgbzrid + "','" + InvSys + "') ";
+                            var insertCmd = new SQLiteCommand(saveF, SqLitecon);
+                            insertCmd.ExecuteNonQuery();
                         }
                     }
                 }
-                str.Close();
+                reader.Close();
                 // A bill CSV is deleted after import, so pressing Update again does not read it a
                 // second time.
                 if (billFile)
-                    File.Delete(GlobalClass.ActualPathForDownload(file.Name.ToString()));
+                    File.Delete(GlobalClass.ActualPathForDownload(file.Name));
             }
         }
 
@@ -418,9 +418,7 @@ namespace Galnovo.DwnInv
         {
             if (dgvInvHead.CurrentCell != dgvInvHead.Rows[e.RowIndex].Cells["ColSelect"])
             {
-                var sysno = 0.ToString();
-                var RowID = e.RowIndex;
-                sysno = dgvInvHead.Rows[RowID].Cells["sysno"].Value.ToString();
+                var sysno = dgvInvHead.Rows[e.RowIndex].Cells["sysno"].Value.ToString();
                 if (SqLitecon.State.ToString() == "Closed")
                 {
                     SqLitecon.Open();
@@ -529,8 +527,8 @@ namespace Galnovo.DwnInv
                 new SQLiteDataAdapter("select invhead.invno,strftime('%d/%m/%Y',invhead.invdt) as invdt,invfoot.netamt,invtran.cname as Compname,'TOWN' as CompTown,'" + GlobalClass.GlobalDrgbzrid + "' as Toid,invtran.prodname,invtran.pack,invtran.cname, invtran.batch_no, substr(invtran.expdt,3,2) || '/' ||  substr(invtran.expdt,7,2) as expdt,round(invtran.mrp,2) as 'MRP',round(invtran.pts,2) as PTS,round(invtran.ptr,2) as 'PTR',invtran.qty,invtran.free,invtran.pdis,invtran.disamnt,'0' as vatamt,invtran.vatrt,invtran.vaton,'0' as prdamt, invhead.sale from invhead,invtran,invfoot  where   invhead.sysno= invtran.sysno  and invtran.sysno=invfoot.sysno  and  invhead.sysno in (" +
                                      SysInv + ")", SqLitecon);
             da.Fill(dt);
-            var CreateCmd = new SQLiteCommand("update invhead set ExpStus=1 where sysno in (" + SysInv + ")", SqLitecon);
-            CreateCmd.ExecuteNonQuery();
+            var UpdateCmd = new SQLiteCommand("update invhead set ExpStus=1 where sysno in (" + SysInv + ")", SqLitecon);
+            UpdateCmd.ExecuteNonQuery();
             GlobalClass.DtToTxtFile(dt, GlobalClass.ActualPathForDownload("invoice.csv"), ",");
         }
 
@@ -570,8 +568,8 @@ namespace Galnovo.DwnInv
                     }
                 }
             }
-            var CreateCmd = new SQLiteCommand("delete from invhead where  sysno in (" + SysInv + ")", SqLitecon);
-            CreateCmd.ExecuteNonQuery();
+            var DeleteCmd = new SQLiteCommand("delete from invhead where  sysno in (" + SysInv + ")", SqLitecon);
+            DeleteCmd.ExecuteNonQuery();
             DgvInvData();
         }
 

@@ -57,14 +57,14 @@ namespace Galnovo.DwnInv
         {
             if (txtSndMsg.Text.Trim() == "")
             {
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     e.Handled = true;
                 }
             }
             else
             {
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // A message that was not sent stays in the box.
                     if (SendMsg())

@@ -290,7 +290,7 @@ namespace Galnovo
 
         public static DataTable QueryToDt(string QueryText, string LocalFile, string ServerRtnFile, string[] flds)
         {
-            DeleteBFW(LocalFile, ServerRtnFile);
+            DeleteQueryFiles(LocalFile, ServerRtnFile);
             System.Random ran = new System.Random();
             int random = ran.Next();
             LocalFile = ActualPathForCsvFile(LocalFile);
@@ -1455,7 +1455,7 @@ namespace Galnovo
             return Dt1;
         }
 
-        public static void DeleteBFW(string LocalFile, string ServerRtnFile)
+        public static void DeleteQueryFiles(string LocalFile, string ServerRtnFile)
         {
             if (File.Exists(ActualPathForCsvFile(ServerRtnFile + ".zip")))
             {

@@ -104,7 +104,7 @@ namespace Galnovo
                 dgvPda.ColumnHeadersVisible = false;
             }
         }    
-        private void GrideStyle1() 
+        private void GridStyleInv() 
         {
             panelProg.Visible = true;
             dgvInv.DataSource = dtInv;

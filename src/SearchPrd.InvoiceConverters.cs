@@ -150,7 +150,6 @@ namespace Galnovo
 
                     // The invoice number and date come from the first data row only, so an empty
                     // table throws here.
-                    string stpcode = dt.Rows[0]["CustName"].ToString().Trim();
                     MrginvNo = dt.Rows[0]["Invno"].ToString().Trim();
                     // Dashes become slashes and only the first 10 characters are kept. A shorter
                     // value throws ArgumentOutOfRangeException.
@@ -590,10 +589,10 @@ namespace Galnovo
             if (FileName != "")
             {
                 using FileStream fss = new FileStream(FileName, FileMode.Open, FileAccess.ReadWrite);
-                StreamReader sws = new StreamReader(fss);
+                StreamReader reader = new StreamReader(fss);
                 // The first line holds the invoice number in field 2 and the date in field 3, read
                 // before the line is blanked below.
-                String strHeaderLine = sws.ReadLine();
+                String strHeaderLine = reader.ReadLine();
                 if (strHeaderLine != "")
                 {
                     String[] arr = strHeaderLine.Split(',');

@@ -532,7 +532,7 @@ namespace Galnovo
                 this.dvDwnInv = new DataView(this.dtInv);
                 // The grid is styled before the progress form closes. GlobalChkMsg is set before
                 // StatusMsg runs because StatusMsg is invoked after it.
-                this.Invoke(new MyDelegate(this.GrideStyle1));
+                this.Invoke(new MyDelegate(this.GridStyleInv));
                 this.Invoke(new MyDelegate(this.ProgFrmClose));
                 GlobalClass.GlobalChkMsg = "Invoices Display..........";
                 this.Invoke(new MyDelegate(this.StatusMsg));

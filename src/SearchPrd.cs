@@ -198,7 +198,7 @@ namespace Galnovo
         private PanelEx panelEx9;
         private PanelEx panelEx10;
         private LabelX lblSmsMsg;
-        private LabelX lobmobno;
+        private LabelX lblMobNo;
         private TextBoxX txtSms;
         private TextBoxX txtSmsNo;
         private PanelEx panelEx11;

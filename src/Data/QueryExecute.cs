@@ -84,13 +84,13 @@ namespace Galnovo.Data
                      con=GlobalClassSqliteCon.SqliteConStrLoc( GlobalClass.ActualPathForApp("Data\\dbz.qb"));
                 }
 
-                string Strings = Txt_Query.Text.Trim();
+                string QueryText = Txt_Query.Text.Trim();
                 try
                 {
                     DataTable dt = new DataTable();
                     dt.Rows.Clear();
-                    SQLiteDataAdapter daz = new SQLiteDataAdapter(Strings, con);
-                    daz.Fill(dt);
+                    SQLiteDataAdapter da = new SQLiteDataAdapter(QueryText, con);
+                    da.Fill(dt);
                   
                     // The grid is bound even when no rows return. txt_msg then keeps its previous
                     // text.
@@ -183,9 +183,9 @@ namespace Galnovo.Data
                 {
                     // An empty selection is still sent to the adapter. Any failure shows in the
                     // message box.
-                    string Strings = Txt_Query.SelectedText.Trim();
+                    string QueryText = Txt_Query.SelectedText.Trim();
                     DataTable dt = new DataTable();
-                    SQLiteDataAdapter da = new SQLiteDataAdapter(Strings, con);
+                    SQLiteDataAdapter da = new SQLiteDataAdapter(QueryText, con);
                     da.Fill(dt);
                     // When no rows return, F5 leaves both the grid and the message untouched.
                     if (dt.Rows.Count > 0)
